@@ -5,7 +5,9 @@ namespace FlowShow1
 	using System.IO.Ports;
 	using System.Windows.Forms;
 	using ZedGraph;
+	using FTD2XX_NET;
 	using System.Drawing;
+	using Label = System.Windows.Forms.Label;
 	
 	
 	using System.Xml.Serialization;
@@ -158,7 +160,7 @@ namespace FlowShow1
 							readDataByte = (Int16)((readData[8] - channel * 32) * 256);
 							temperature[0] = (Convert.ToDouble(readData[7]) + Convert.ToDouble(readDataByte)) / 2;
 						}
-					labelCenter1.Text = temperature[0].ToString("0.0");
+					labelCenter1.Text = (OvenConnected == "ProtoFlow E" ? temperature[0] : temperature[2]).ToString("0.0");
 						
 					channel = readData[4] / 32;
 					readDataByte = (Int16)((readData[4] - channel * 32) * 256);
@@ -179,7 +181,7 @@ namespace FlowShow1
 					readDataByte = (Int16)((readData[6] - channel * 32) * 256);
 						if(OvenConnected == "ProtoFlow E")
 						{
-							// right temperature already stored on (readData[7]) + (readData[8])
+							// temperature[0] already holds the centre from bytes 7/8
 						}
 						else
 						{
@@ -192,7 +194,7 @@ namespace FlowShow1
 						}
 						else
 						{
-							labelRight1.Text = temperature[2].ToString("0.0");
+							labelRight1.Text = temperature[0].ToString("0.0");
 						}
 						
 					channel = readData[10] / 32;
@@ -501,6 +503,113 @@ namespace FlowShow1
 			//==================================================================================
 		}
 
+		/// <summary>
+		/// Adds the current sample at x = seconds to the curves whose checkbox is checked, then
+		/// redraws the chart.
+		/// </summary>
+		void DrawChart()
+		{
+			CheckBox[] checkBoxes = { checkBoxCenter1, checkBoxLeft1, checkBoxRight1, checkBoxCh11, checkBoxCh21, checkBoxCh31, checkBoxCh41, checkBoxReference1, checkBoxPrehReference1 };
+			double[] values = { temperatureLogCenter[seconds], temperatureLogLeft[seconds], temperatureLogRight[seconds], temperatureLogCH1[seconds], temperatureLogCH2[seconds], temperatureLogCH3[seconds], temperatureLogCH4[seconds], temperature[7], temperature[8] };
+			
+			for(int curve = 0; curve < 9; curve++)
+			{
+				if(checkBoxes[curve].Checked)
+				{
+					((IPointListEdit)zg1.GraphPane.CurveList[curve].Points).Add(seconds, values[curve]);
+				}
+			}
+			zg1.AxisChange();
+			zg1.Invalidate();
+		}
+		
+		/// <summary>
+		/// Looks for the oven while none is connected, and polls its status once connected. The
+		/// recording and optimization loops talk to the oven themselves while GoOut is false.
+		/// </summary>
+		void timer1_Tick(object sender, EventArgs e)
+		{
+			if(GoOut == false)
+			{
+				return;
+			}
+			
+			if(OvenConnectedBool == false)
+			{
+				ftdiDeviceCount = 0;
+				myFtdiDevice.GetNumberOfDevices(ref ftdiDeviceCount);
+				if(ftdiDeviceCount == 0)
+				{
+					labelOvenType1.Text = STRINGNODEVICE;
+					labelOvenType2.Text = STRINGNODEVICE;
+					labelOvenAndSerial3.Text = STRINGNODEVICE;
+					return;
+				}
+				
+				FTDI.FT_DEVICE_INFO_NODE[] deviceList = new FTDI.FT_DEVICE_INFO_NODE[ftdiDeviceCount];
+				myFtdiDevice.GetDeviceList(deviceList);
+				// The oven's models all begin with "ProtoFlow".
+				for(ProtoflowDeviceIndex = 0; ProtoflowDeviceIndex < ftdiDeviceCount; ProtoflowDeviceIndex++)
+				{
+					if(deviceList[ProtoflowDeviceIndex] != null && deviceList[ProtoflowDeviceIndex].Description.StartsWith("ProtoFlow"))
+					{
+						break;
+					}
+				}
+				if(ProtoflowDeviceIndex < ftdiDeviceCount)
+				{
+					FTSetup();
+				}
+				if(ProtoflowDeviceIndex == ftdiDeviceCount | ftStatus != FTDI.FT_STATUS.FT_OK)
+				{
+					ProtoflowDeviceIndex = 0;
+					labelOvenType1.Text = STRINGOPENFAILED;
+					labelOvenType2.Text = STRINGOPENFAILED;
+					labelOvenAndSerial3.Text = STRINGOPENFAILED;
+					reports.Text = STRINGDISCONNECTPROTOMAT;
+					return;
+				}
+				
+				OvenConnected = deviceList[ProtoflowDeviceIndex].Description;
+				string serialNumber = deviceList[ProtoflowDeviceIndex].SerialNumber;
+				stringOvenSerialPrefix = Mid(serialNumber, 0, 1);
+				stringOvenSerial = Mid(serialNumber, 1, serialNumber.Length - 1);
+				labelSerialNumber3.Text = stringOvenSerialPrefix + stringOvenSerial;
+				labelOvenType1.Text = OvenConnected + STRINGCONNECTED;
+				labelOvenType2.Text = OvenConnected + STRINGCONNECTED;
+				labelOvenAndSerial3.Text = OvenConnected + STRINGCONNECTED;
+				OvenConnectedBool = true;
+				
+				reports.Text = STRINGLOADINGDEVICE;
+				Application.DoEvents();
+				ProfileNoToBeReadStr = "(";
+				ReadProfile1();
+				if(OvenConnectedBool)
+				{
+					reports.Text = "";
+				}
+				// The key is checked again against this oven's serial number.
+				textBox3_TextChanged(this, EventArgs.Empty);
+				return;
+			}
+			
+			dataToWriteTest[0] = 115;
+			FTWrite();
+			numBytesToRead = 19;
+			FTRead();
+			
+			if(OvenConnectedBool == false)
+			{
+				labelOvenType1.Text = STRINGDEVICEDISCONNECTED;
+				labelOvenType2.Text = STRINGDEVICEDISCONNECTED;
+				labelOvenAndSerial3.Text = STRINGDEVICEDISCONNECTED;
+			}
+			else if(checkBox1.Checked & readData[0] >= '1' & readData[0] <= '6')
+			{
+				buttonStart1_Click(this, EventArgs.Empty);
+			}
+		}
+		
 		void button2_Click(object sender, EventArgs e)
 		{
 			// Only sets the flag; the polling loop in buttonStart1_Click exits on its next pass.

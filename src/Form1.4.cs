@@ -1,5 +1,6 @@
 using System;
 using System.Windows.Forms;
+using Excel = Microsoft.Office.Interop.Excel;
 
 namespace FlowShow1
 {
@@ -8,6 +9,20 @@ namespace FlowShow1
         // -------------------------------------------------------------------------------------
         //function for context menu builder
         // -------------------------------------------------------------------------------------
+        private void MyContextMenuBuilder(ZedGraph.ZedGraphControl control, ContextMenuStrip menuStrip, System.Drawing.Point mousePt, ZedGraph.ZedGraphControl.ContextMenuObjectState objState)
+        {
+            // Remove the handled menu item(s)
+            foreach (ToolStripMenuItem tsMenu in menuStrip.Items)
+            {
+                // Removes ZedGraph's built-in "set_default" item, as MyContextMenuBuilderPP does
+                // for zg2.
+                if ((string)tsMenu.Tag == "set_default")
+                {
+                    menuStrip.Items.Remove(tsMenu);
+                    break;
+                }
+            }
+        }
         private void MyContextMenuBuilder2(ZedGraph.ZedGraphControl control, ContextMenuStrip menuStrip, System.Drawing.Point mousePt, ZedGraph.ZedGraphControl.ContextMenuObjectState objState)
         {
             // Remove the handled menu item(s)
@@ -245,6 +260,44 @@ namespace FlowShow1
             }
             //return value.
             return csvString;
+        }
+        // -------------------------------------------------------------------------------------
+
+        // -------------------------------------------------------------------------------------
+        private void ExportToXLS(System.Object sender, System.EventArgs e)
+        {
+            xlApp = new Excel.Application();
+            xlWorkBook = xlApp.Workbooks.Add(misValue);
+            xlWorkSheet = (Excel.Worksheet)xlWorkBook.Worksheets.get_Item(1);
+
+            // The same rows as the CSV export, under a header row.
+            string[] header = { labelMinuteMode1.Text == "min" ? STRINGTIMEMIN : STRINGTIMES, STRINGCENTERC, STRINGLEFTC, STRINGRIGHTC, STRINGCH1C, STRINGCH2C, STRINGCH3C, STRINGCH4C };
+            for (int column = 0; column < 8; column++)
+            {
+                xlWorkSheet.Cells[1, column + 1] = header[column];
+            }
+            for (int row = 1; row < seconds; row++)
+            {
+                xlWorkSheet.Cells[row + 1, 1] = row;
+                xlWorkSheet.Cells[row + 1, 2] = temperatureLogCenter[row];
+                xlWorkSheet.Cells[row + 1, 3] = temperatureLogLeft[row];
+                xlWorkSheet.Cells[row + 1, 4] = temperatureLogRight[row];
+                xlWorkSheet.Cells[row + 1, 5] = temperatureLogCH1[row];
+                xlWorkSheet.Cells[row + 1, 6] = temperatureLogCH2[row];
+                xlWorkSheet.Cells[row + 1, 7] = temperatureLogCH3[row];
+                xlWorkSheet.Cells[row + 1, 8] = temperatureLogCH4[row];
+            }
+
+            Excel.Range chartRange = xlWorkSheet.get_Range("A1", "H" + seconds);
+            Excel.ChartObjects xlCharts = (Excel.ChartObjects)xlWorkSheet.ChartObjects(Type.Missing);
+            Excel.ChartObject myChart = xlCharts.Add(10, 80, 600, 350);
+            Excel.Chart chartPage = myChart.Chart;
+            chartPage.SetSourceData(chartRange, misValue);
+            chartPage.ChartType = Excel.XlChartType.xlLine;
+            xlApp.Visible = true;
+
+            CloseForm2 = true;
+            Form2.Hide();
         }
         // -------------------------------------------------------------------------------------
 

@@ -88,6 +88,19 @@ namespace FlowShow1
         }
 
         /// <summary>
+        /// Zero-based like Visual Basic's Mid: at most length characters from startIndex on, and an
+        /// empty string when startIndex lies past the end.
+        /// </summary>
+        private string Mid(string param, int startIndex, int length)
+        {
+            if (startIndex >= param.Length)
+            {
+                return "";
+            }
+            return param.Substring(startIndex, Math.Min(length, param.Length - startIndex));
+        }
+
+        /// <summary>
         /// Loads 30 profiles from a CSV file. The first row is a header and each of the next 30
         /// rows fills one profile slot. Field 0 is not used; fields 1..17 map to the arrays below.
         /// </summary>

@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Drawing;
 using System.Windows.Forms;
 using ZedGraph;
@@ -827,6 +828,221 @@ namespace FlowShow1
 	        {
 		        WordCounter++;
 	        }
+        }
+
+        /// <summary>
+        /// Opens the oven at ProtoflowDeviceIndex, closing it first if it is open. ftStatus keeps
+        /// the result of the last step.
+        /// </summary>
+        void FTSetup()
+        {
+            if (myFtdiDevice.IsOpen)
+            {
+                myFtdiDevice.Close();
+            }
+
+            ftStatus = myFtdiDevice.OpenByIndex(ProtoflowDeviceIndex);
+            if (ftStatus == FTDI.FT_STATUS.FT_OK)
+            {
+                ftStatus = myFtdiDevice.SetBaudRate(38400);
+            }
+            if (ftStatus == FTDI.FT_STATUS.FT_OK)
+            {
+                ftStatus = myFtdiDevice.SetTimeouts(1000, 1000);
+            }
+        }
+
+        void FTWrite()
+        {
+            ftStatus = myFtdiDevice.Write(dataToWriteTest, 1, ref numBytesWritten);
+        }
+
+        /// <summary>
+        /// Reads numBytesToRead bytes into readData. A short read clears those bytes, so the
+        /// callers see no phase, and marks the oven disconnected.
+        /// </summary>
+        void FTRead()
+        {
+            numBytesRead = 0;
+            if (myFtdiDevice.IsOpen)
+            {
+                ftStatus = myFtdiDevice.Read(readData, numBytesToRead, ref numBytesRead);
+            }
+
+            if (numBytesRead < numBytesToRead)
+            {
+                Array.Clear(readData, 0, (int)numBytesToRead);
+                myFtdiDevice.Close();
+                OvenConnectedBool = false;
+                reports.Text = STRINGCOMMUNICATION;
+            }
+        }
+
+        /// <summary>
+        /// Turns the 44-byte profile record at readData[start] into its 17 values, in the column
+        /// order of the .fsp file: temperatures and times are high byte first, a power is the
+        /// number of its item, the time mode is 'm' for "min", the multizone is the item index.
+        /// </summary>
+        string[] ProfileRecordToValues(int start)
+        {
+            int p = start + 20;
+
+            return new string[]
+            {
+                System.Text.Encoding.ASCII.GetString(readData, start, 10),
+                System.Text.Encoding.ASCII.GetString(readData, start + 10, 10),
+                Convert.ToString(readData[p] * 256 + readData[p + 1]),
+                Convert.ToString(readData[p + 2] * 256 + readData[p + 3]),
+                Convert.ToString(readData[p + 4] * 256 + readData[p + 5]),
+                Convert.ToString(readData[p + 6] * 256 + readData[p + 7]),
+                Convert.ToString(readData[p + 8]),
+                Convert.ToString(readData[p + 9] * 256 + readData[p + 10]),
+                Convert.ToString(readData[p + 11] * 256 + readData[p + 12]),
+                Convert.ToString(readData[p + 13]),
+                Convert.ToString(readData[p + 14] * 256 + readData[p + 15]),
+                Convert.ToString(readData[p + 16] * 256 + readData[p + 17]),
+                Convert.ToString(readData[p + 18]),
+                Convert.ToString(readData[p + 19]),
+                Convert.ToString(readData[p + 20] * 256 + readData[p + 21]),
+                readData[p + 22] == 'm' ? "min" : "s",
+                Convert.ToString(domainUpDownMultiZone2.Items[readData[p + 23]])
+            };
+        }
+
+        /// <summary>
+        /// Asks for the profile ProfileNoToBeReadStr names (the current one) and shows it on tab 1.
+        /// </summary>
+        void ReadProfile1()
+        {
+            dataToWriteTest[0] = Convert.ToByte(ProfileNoToBeReadStr[0]);
+            FTWrite();
+            numBytesToRead = 45;
+            FTRead();
+            if (numBytesRead < numBytesToRead)
+            {
+                return;
+            }
+
+            string[] profile = ProfileRecordToValues(1);
+            labelCurrentProfileNumber1.Text = Convert.ToString(readData[0]);
+            labelShortName1.Text = profile[0];
+            labelExtraInfo1.Text = profile[1];
+            labelPrehTemp1.Text = profile[2];
+            labelPrehTime1.Text = profile[3];
+            labelReflTemp1.Text = profile[4];
+            labelReflTime1.Text = profile[5];
+            labelReflPower1.Text = profile[6];
+            labelStep1Temp1.Text = profile[7];
+            labelStep1Time1.Text = profile[8];
+            labelStep1Power1.Text = profile[9];
+            labelStep2Temp1.Text = profile[10];
+            labelStep2Time1.Text = profile[11];
+            labelStep2Power1.Text = profile[12];
+            labelCoolSpeed1.Text = profile[13];
+            labelCoolTime1.Text = profile[14];
+            labelMinuteMode1.Text = profile[15];
+            labelOvenTimeMode1.Text = profile[15];
+            labelPrehMin1.Text = profile[15];
+            labelStep1Min1.Text = profile[15];
+            labelStep2Min1.Text = profile[15];
+            labelReflMin1.Text = profile[15];
+            labelCoolMin1.Text = profile[15];
+            labelMultiZone1.Text = profile[16];
+
+            bool step1 = labelMultiZone1.Text != "REFL";
+            bool step2 = labelMultiZone1.Text == "S1/S2/REFL";
+            foreach (Control label in new Control[] { labelStep1Text1, labelStep1Temp1, label62, label51, labelStep1Time1, labelStep1Min1, label93, labelStep1Power1, label94 })
+            {
+                label.Visible = step1;
+            }
+            foreach (Control label in new Control[] { labelStep2Text1, labelStep2Temp1, label76, label69, labelStep2Time1, labelStep2Min1, label96, labelStep2Power1, label97 })
+            {
+                label.Visible = step2;
+            }
+
+            // The time axis spans the phases of the whole profile.
+            zg1.GraphPane.XAxis.Scale.Max = Convert.ToInt16(profile[3]) + Convert.ToInt16(profile[5]) + Convert.ToInt16(profile[14])
+                + (step1 ? Convert.ToInt16(profile[8]) : 0) + (step2 ? Convert.ToInt16(profile[11]) : 0);
+            zg1ScaleMaxBackup = zg1.GraphPane.XAxis.Scale.Max;
+            zg1.AxisChange();
+            zg1.Invalidate();
+        }
+
+        /// <summary>
+        /// Reads profile ProfileNoToBeReadbyte2 from the oven into that slot of the profile arrays.
+        /// </summary>
+        void ReadProfile2()
+        {
+            dataToWriteTest[0] = (byte)'r';
+            FTWrite();
+            dataToWriteTest[0] = ProfileNoToBeReadbyte2;
+            FTWrite();
+            numBytesToRead = 44;
+            FTRead();
+            if (numBytesRead < numBytesToRead)
+            {
+                return;
+            }
+
+            string[] profile = ProfileRecordToValues(0);
+            byte n = ProfileNoToBeReadbyte2;
+            strShortNameReadStr2[n] = profile[0];
+            strExtraInfoReadStr2[n] = profile[1];
+            intPrehTemp2[n] = Convert.ToInt16(profile[2]);
+            intPrehTime2[n] = Convert.ToInt16(profile[3]);
+            intReflTemp2[n] = Convert.ToInt16(profile[4]);
+            intReflTime2[n] = Convert.ToInt16(profile[5]);
+            strReflRamp2[n] = profile[6];
+            intStep1Temp2[n] = Convert.ToInt16(profile[7]);
+            intStep1Time2[n] = Convert.ToInt16(profile[8]);
+            strStep1Ramp2[n] = profile[9];
+            intStep2Temp2[n] = Convert.ToInt16(profile[10]);
+            intStep2Time2[n] = Convert.ToInt16(profile[11]);
+            strStep2Ramp2[n] = profile[12];
+            intCoolSpeed2[n] = Convert.ToInt16(profile[13]);
+            intCoolTime2[n] = Convert.ToInt16(profile[14]);
+            strTimeMode2[n] = profile[15];
+            strMultiZone2[n] = profile[16];
+        }
+
+        /// <summary>
+        /// Writes slot ProfNumber of the profile arrays to the oven as profile ProfNumber, as the
+        /// current profile when SetProfileAsCurrent is set. An empty slot goes as spaces and zeros.
+        /// </summary>
+        void WriteProfile2()
+        {
+            byte n = ProfNumber;
+            List<byte> record = new List<byte>();
+            record.AddRange(System.Text.Encoding.ASCII.GetBytes((strShortNameReadStr2[n] ?? "").PadRight(10).Substring(0, 10)));
+            record.AddRange(System.Text.Encoding.ASCII.GetBytes((strExtraInfoReadStr2[n] ?? "").PadRight(10).Substring(0, 10)));
+            foreach (int value in new int[] { intPrehTemp2[n], intPrehTime2[n], intReflTemp2[n], intReflTime2[n] })
+            {
+                record.Add((byte)(value / 256));
+                record.Add((byte)value);
+            }
+            record.Add(Convert.ToByte(strReflRamp2[n]));
+            record.AddRange(new byte[] { (byte)(intStep1Temp2[n] / 256), (byte)intStep1Temp2[n], (byte)(intStep1Time2[n] / 256), (byte)intStep1Time2[n] });
+            record.Add(Convert.ToByte(strStep1Ramp2[n]));
+            record.AddRange(new byte[] { (byte)(intStep2Temp2[n] / 256), (byte)intStep2Temp2[n], (byte)(intStep2Time2[n] / 256), (byte)intStep2Time2[n] });
+            record.Add(Convert.ToByte(strStep2Ramp2[n]));
+            record.Add((byte)intCoolSpeed2[n]);
+            record.AddRange(new byte[] { (byte)(intCoolTime2[n] / 256), (byte)intCoolTime2[n] });
+            record.Add(strTimeMode2[n] == "min" ? (byte)'m' : (byte)'s');
+            record.Add((byte)Math.Max(0, domainUpDownMultiZone2.Items.IndexOf(strMultiZone2[n])));
+
+            dataToWriteTest[0] = (byte)'w';
+            FTWrite();
+            dataToWriteTest[0] = n;
+            FTWrite();
+            dataToWriteTest[0] = (byte)(SetProfileAsCurrent ? 1 : 0);
+            FTWrite();
+            foreach (byte recordByte in record)
+            {
+                dataToWriteTest[0] = recordByte;
+                FTWrite();
+            }
+            numBytesToRead = 1;
+            FTRead();
         }
 
 

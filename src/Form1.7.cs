@@ -11,6 +11,7 @@ using System.Xml;
 using System.Net.Mail;
 
 using ZedGraph;
+using Label = System.Windows.Forms.Label;
 
 namespace FlowShow1
 {

@@ -6,6 +6,7 @@ using System.Windows.Forms;
 using System.IO;
 using ZedGraph;
 using Microsoft.Win32.SafeHandles;
+using Label = System.Windows.Forms.Label;
 
 namespace FlowShow1
 {

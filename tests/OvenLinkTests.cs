@@ -1,0 +1,224 @@
+using System;
+using System.IO;
+using Xunit;
+using ZedGraph;
+
+namespace FlowShow1.Tests
+{
+    public class OvenLinkTests
+    {
+        [Fact]
+        public void ConnectsAndShowsTheOvensCurrentProfile()
+        {
+            FormHarness.RunUi(() =>
+            {
+                using (FormHarness harness = new FormHarness())
+                {
+                    harness.Start();
+                    harness.Connect();
+
+                    Assert.Equal("ProtoFlow S connected", harness.Text("labelOvenType1"));
+                    Assert.Equal("ProtoFlow S connected", harness.Text("labelOvenAndSerial3"));
+                    Assert.Equal("S1230N456", harness.Text("labelSerialNumber3"));
+                    Assert.Equal("PROFILE0  ", harness.Text("labelShortName1"));
+                    Assert.Equal("150", harness.Text("labelPrehTemp1"));
+                    Assert.Equal("REFL", harness.Text("labelMultiZone1"));
+                    Assert.False(harness.Get<System.Windows.Forms.Label>("labelStep1Temp1").Visible);
+                    // preheat 90 + reflow 60 + cool-down 80
+                    Assert.Equal(230, harness.Get<ZedGraphControl>("zg1").GraphPane.XAxis.Scale.Max);
+                }
+            });
+        }
+
+        [Fact]
+        public void AProfileWrittenAsCurrentComesBackOnBothTabs()
+        {
+            FormHarness.RunUi(() =>
+            {
+                using (FormHarness harness = new FormHarness())
+                {
+                    harness.Start();
+                    harness.Connect();
+
+                    harness.Get<string[]>("strShortNameReadStr2")[7] = "SAC305";
+                    harness.Get<string[]>("strExtraInfoReadStr2")[7] = "BGA";
+                    harness.Get<int[]>("intPrehTemp2")[7] = 160;
+                    harness.Get<int[]>("intPrehTime2")[7] = 3;
+                    harness.Get<int[]>("intReflTemp2")[7] = 260;
+                    harness.Get<int[]>("intReflTime2")[7] = 2;
+                    harness.Get<string[]>("strReflRamp2")[7] = "70";
+                    harness.Get<int[]>("intStep1Temp2")[7] = 190;
+                    harness.Get<int[]>("intStep1Time2")[7] = 1;
+                    harness.Get<string[]>("strStep1Ramp2")[7] = "90";
+                    harness.Get<int[]>("intStep2Temp2")[7] = 210;
+                    harness.Get<int[]>("intStep2Time2")[7] = 300;
+                    harness.Get<string[]>("strStep2Ramp2")[7] = "50";
+                    harness.Get<int[]>("intCoolSpeed2")[7] = 60;
+                    harness.Get<int[]>("intCoolTime2")[7] = 4;
+                    harness.Get<string[]>("strTimeMode2")[7] = "min";
+                    harness.Get<string[]>("strMultiZone2")[7] = "S1/S2/REFL";
+                    harness.Set("ProfNumber", (byte)7);
+                    harness.Set("SetProfileAsCurrent", true);
+                    harness.Call("WriteProfile2");
+
+                    harness.Get<int[]>("intStep2Time2")[7] = 0;
+                    harness.Get<string[]>("strMultiZone2")[7] = null;
+                    harness.Set("ProfileNoToBeReadbyte2", (byte)7);
+                    harness.Call("ReadProfile2");
+
+                    Assert.Equal("SAC305    ", harness.Get<string[]>("strShortNameReadStr2")[7]);
+                    Assert.Equal("BGA       ", harness.Get<string[]>("strExtraInfoReadStr2")[7]);
+                    Assert.Equal(300, harness.Get<int[]>("intStep2Time2")[7]);
+                    Assert.Equal("50", harness.Get<string[]>("strStep2Ramp2")[7]);
+                    Assert.Equal("min", harness.Get<string[]>("strTimeMode2")[7]);
+                    Assert.Equal("S1/S2/REFL", harness.Get<string[]>("strMultiZone2")[7]);
+
+                    harness.Set("ProfileNoToBeReadStr", "(");
+                    harness.Call("ReadProfile1");
+                    Assert.Equal("7", harness.Text("labelCurrentProfileNumber1"));
+                    Assert.Equal("260", harness.Text("labelReflTemp1"));
+                    Assert.Equal("70", harness.Text("labelReflPower1"));
+                    Assert.Equal("min", harness.Text("labelMinuteMode1"));
+                    Assert.Equal("min", harness.Text("labelStep2Min1"));
+                    Assert.True(harness.Get<System.Windows.Forms.Label>("labelStep2Temp1").Visible);
+                    Assert.Equal(3 + 1 + 300 + 2 + 4, harness.Get<double>("zg1ScaleMaxBackup"));
+                }
+            });
+        }
+
+        [Fact]
+        public void ALostLinkShowsDisconnectedAndALaterTickReconnects()
+        {
+            FormHarness.RunUi(() =>
+            {
+                using (FormHarness harness = new FormHarness())
+                {
+                    harness.Start();
+                    harness.Connect();
+
+                    harness.Oven.Stop();
+                    harness.Tick();
+                    Assert.Equal("Device disconnected", harness.Text("labelOvenType2"));
+                    Assert.Equal("Communication failed!", harness.Text("reports"));
+                    Assert.Equal(0, harness.Get<byte[]>("readData")[0]);
+
+                    harness.Tick();
+                    Assert.Equal("No device connected", harness.Text("labelOvenType1"));
+
+                    harness.Oven.Start(harness.Port);
+                    harness.Connect();
+                    Assert.Equal("ProtoFlow S connected", harness.Text("labelOvenType1"));
+                }
+            });
+        }
+
+        [Fact]
+        public void ADeviceThatIsNotTheOvenIsNotOpened()
+        {
+            FormHarness.RunUi(() =>
+            {
+                using (FormHarness harness = new FormHarness(model: "ProtoMat"))
+                {
+                    harness.Start();
+                    harness.Tick();
+
+                    Assert.False(harness.Get<bool>("OvenConnectedBool"));
+                    Assert.Equal("Open failed! Connect the ProtoFlow.", harness.Text("labelOvenType1"));
+                    Assert.Equal("Disconnect the ProtoMat from USB if connected.", harness.Text("reports"));
+                }
+            });
+        }
+
+        [Fact]
+        public void WithTrialAutostartRecordsARunStartedOnTheOven()
+        {
+            FormHarness.RunUi(() =>
+            {
+                using (FormHarness harness = new FormHarness())
+                {
+                    harness.Start();
+                    harness.Connect();
+                    harness.Get<System.Windows.Forms.TextBox>("textBox3").Text = "TRIAL";
+                    System.Windows.Forms.CheckBox autostart = harness.Get<System.Windows.Forms.CheckBox>("checkBox1");
+                    Assert.True(autostart.Enabled);
+                    autostart.Checked = true;
+                    harness.OnDialog = dialog => { FormHarness.Press(dialog, "Skip"); return true; };
+
+                    harness.Oven.StartKey();
+                    harness.Tick();
+
+                    Assert.Equal("RECORDING FINISHED", harness.Text("reports"));
+                    Assert.True(harness.Get<ZedGraphControl>("zg1").GraphPane.CurveList[0].Points.Count > 200);
+                    Assert.True(autostart.Checked);
+                }
+            });
+        }
+
+        [Fact]
+        public void OptimizeRunsItsProfileAndMeasuresTheRamp()
+        {
+            FormHarness.RunUi(() =>
+            {
+                using (FormHarness harness = new FormHarness())
+                {
+                    harness.Start();
+                    harness.Connect();
+                    harness.Get<System.Windows.Forms.TextBox>("textBox3").Text = "TRIAL";
+                    harness.EachTick = () =>
+                    {
+                        if (harness.Text("labelStatus3") == "Start the oven's profile first or enable Autostart")
+                        {
+                            harness.Oven.StartKey();
+                        }
+                    };
+
+                    harness.Click("buttonCalibrate3_Click");
+
+                    Assert.Equal("Optimization done. Ramp rate has been added to Profiling assistant.", harness.Messages[harness.Messages.Count - 1]);
+                    double ramp = harness.Get<double>("OptimizedRamp");
+                    Assert.InRange(ramp, 0.81, 1.99);
+                    Assert.NotEqual(1.21, ramp);
+                    // The oven's profiles are restored, so its current profile is its own again.
+                    Assert.Equal("PROFILE0  ", harness.Text("labelShortName1"));
+                }
+            });
+        }
+
+        [Fact]
+        public void FirmwareUpgradeFlashesTheWordsOfTheHexFile()
+        {
+            FormHarness.RunUi(() =>
+            {
+                using (FormHarness harness = new FormHarness())
+                {
+                    string hexFile = Path.Combine(harness.WorkFolder, "main.hex");
+                    File.WriteAllText(hexFile,
+                        ":100000000C9434000C9446000C9446000C94460036\r\n" +
+                        ":04001000AA55123400\r\n" +
+                        ":00000001FF\r\n");
+                    harness.Start();
+                    harness.Connect();
+                    harness.OnDialog = dialog =>
+                    {
+                        if (dialog.Text == "Open")
+                        {
+                            FormHarness.ChooseFile(dialog, hexFile);
+                        }
+                        else
+                        {
+                            // Form3: the user switches the oven on into boot mode and picks the main program.
+                            harness.Oven.Boot();
+                            FormHarness.Press(dialog, "Main program");
+                        }
+                        return true;
+                    };
+
+                    harness.Click("buttonFW_Click");
+
+                    Assert.Contains("Upgrading done. ProtoFlow S/E restarted.", harness.Messages);
+                    Assert.Contains("flashed 10 words: first 0x0000=0x940C, last 0x0009=0x3412", harness.OvenLog.ToString());
+                }
+            });
+        }
+    }
+}
