@@ -656,8 +656,13 @@ namespace FlowShow1
             String tempAppKey = "";
 
 
-            // The serial must hold digits where these slices are taken, or Convert.ToInt32 throws
-            // on each keystroke.
+            // Until an oven connects there is no serial to check the key against, so the program
+            // stays unregistered; timer1 checks the key again when an oven connects. The serial
+            // must hold digits where these slices are taken.
+            if (stringOvenSerial == "")
+            {
+                return;
+            }
             stringOvenSerialNumber = Convert.ToInt32(Mid(stringOvenSerial, 0, 3));
             SOSSuffix = Mid(stringOvenSerial, 4, 1);
             SOSModuloNumber = (Convert.ToInt32(Mid(stringOvenSerial, 3, 1)) * 1000) + Convert.ToInt32(Mid(stringOvenSerial, 5, 3));

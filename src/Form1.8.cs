@@ -119,6 +119,8 @@ namespace FlowShow1
                         break;
                 }
             }
+            // Closed here, or the open file keeps WriteSettingsXML from saving at close.
+            reader.Close();
 
             textBox3.Text = registered;
             // Each checkbox field must hold "True" or "False" in any case. Other text throws

@@ -201,7 +201,6 @@ namespace FlowShow1.Tests
         void AnswerOpenDialogs()
         {
             EachTick();
-            answered.RemoveWhere(dialog => !dialog.Visible);
             foreach (Form dialog in Application.OpenForms.Cast<Form>().ToList())
             {
                 if (dialog == Form || !dialog.Visible || answered.Contains(dialog))
@@ -212,13 +211,20 @@ namespace FlowShow1.Tests
                 {
                     Messages.Add((string)dialog.GetType().GetField("msgbox_text", All).GetValue(dialog));
                     Press(dialog, MessageAnswer);
-                    answered.Add(dialog);
+                    MarkAnswered(dialog);
                 }
                 else if (OnDialog(dialog))
                 {
-                    answered.Add(dialog);
+                    MarkAnswered(dialog);
                 }
             }
+        }
+
+        /// <summary>Answers a dialog once each time it shows; the program shows some forms again.</summary>
+        void MarkAnswered(Form dialog)
+        {
+            answered.Add(dialog);
+            dialog.VisibleChanged += (sender, e) => answered.Remove(dialog);
         }
 
         public void Dispose()
