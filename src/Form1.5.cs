@@ -88,6 +88,179 @@ namespace FlowShow1
         }
 
         /// <summary>
+        /// Shows slot n of the profile arrays in the editor. While the controls are filled,
+        /// ChangedToZero and ReadProfileFirstDecreaseDone are false, so that the time limits stay at
+        /// 999 and nothing is clamped or written back half-way.
+        /// </summary>
+        private void numericUpDownProfileNumber_ValueChanged(object sender, EventArgs e)
+        {
+            byte n = Convert.ToByte(numericUpDownProfileNumber.Value);
+            ChangedToZero = false;
+            ReadProfileFirstDecreaseDone = false;
+            numericUpDownReflTime2.Maximum = 999;
+            numericUpDownStep1Time2.Maximum = 999;
+            numericUpDownStep2Time2.Maximum = 999;
+            numericUpDownReflTemp2.Maximum = 320;
+            numericUpDownStep1Temp2.Maximum = 320;
+            numericUpDownStep2Temp2.Maximum = 320;
+
+            textBoxShortName2.Text = Convert.ToString(strShortNameReadStr2[n]).TrimEnd();
+            textBoxExtraInfo2.Text = Convert.ToString(strExtraInfoReadStr2[n]).TrimEnd();
+            domainUpDownTimeMode2.SelectedItem = strTimeMode2[n];
+            domainUpDownMultiZone2.SelectedItem = strMultiZone2[n];
+            numericUpDownPrehTemp2.Value = intPrehTemp2[n];
+            numericUpDownPrehTime2.Value = intPrehTime2[n];
+            numericUpDownReflTemp2.Value = intReflTemp2[n];
+            numericUpDownReflTime2.Value = intReflTime2[n];
+            domainUpDownReflPower2.SelectedItem = strReflRamp2[n];
+            numericUpDownStep1Temp2.Value = intStep1Temp2[n];
+            numericUpDownStep1Time2.Value = intStep1Time2[n];
+            domainUpDownStep1Power2.SelectedItem = strStep1Ramp2[n];
+            numericUpDownStep2Temp2.Value = intStep2Temp2[n];
+            numericUpDownStep2Time2.Value = intStep2Time2[n];
+            domainUpDownStep2Power2.SelectedItem = strStep2Ramp2[n];
+            numericUpDownCoolSpeed2.Value = intCoolSpeed2[n];
+            numericUpDownCoolTime2.Value = intCoolTime2[n];
+
+            ChangedToZero = true;
+            ReadProfileFirstDecreaseDone = true;
+        }
+
+        /// <summary>
+        /// Stores the multizone and enables the step controls it uses, as Form1_Load does.
+        /// </summary>
+        private void domainUpDownMultiZone2_SelectedItemChanged(object sender, EventArgs e)
+        {
+            strMultiZone2[Convert.ToByte(numericUpDownProfileNumber.Value)] = Convert.ToString(domainUpDownMultiZone2.SelectedItem);
+
+            bool step1 = domainUpDownMultiZone2.SelectedIndex >= 1;
+            bool step2 = domainUpDownMultiZone2.SelectedIndex == 2;
+            domainUpDownStep1Power2.Enabled = step1;
+            numericUpDownStep1Time2.Enabled = step1;
+            numericUpDownStep1Temp2.Enabled = step1;
+            domainUpDownStep2Power2.Enabled = step2;
+            numericUpDownStep2Time2.Enabled = step2;
+            numericUpDownStep2Temp2.Enabled = step2;
+        }
+
+        /// <summary>
+        /// Shows a message of the profile programming tab, with its frame lit red until timerFrame2
+        /// clears it.
+        /// </summary>
+        private void ShowStatus2(string message)
+        {
+            labelStatus2.Text = message;
+            labelFrameStatus2.BackColor = Color.Red;
+            timerFrame2.Start();
+        }
+
+        /// <summary>
+        /// Asks the oven for its status; true while it runs a profile or has just ended one.
+        /// </summary>
+        private bool OvenActive()
+        {
+            dataToWriteTest[0] = 115;
+            FTWrite();
+            numBytesToRead = 19;
+            FTRead();
+            return (readData[0] >= '1' & readData[0] <= '6') | readData[0] == 'e';
+        }
+
+        private void buttonRead2_Click(object sender, EventArgs e)
+        {
+            if (GoOut == false)
+            {
+                ShowStatus2(STRINGCANNOTREADPROFILERECORDING);
+                return;
+            }
+            if (OvenActive())
+            {
+                ShowStatus2(STRINGCANNOTREAD);
+                return;
+            }
+
+            for (ProfileNoToBeReadbyte2 = 0; ProfileNoToBeReadbyte2 < 30; ProfileNoToBeReadbyte2++)
+            {
+                ReadProfile2();
+            }
+            numericUpDownProfileNumber_ValueChanged(sender, e);
+            ShowStatus2(STRINGPROFILESREAD);
+            labelDatabasePath.Text = STRINGDATABASENOTSAVED;
+        }
+
+        private void buttonWriteOne2_Click(object sender, EventArgs e)
+        {
+            if (GoOut == false)
+            {
+                ShowStatus2(STRINGCANNOTSAVEPROFILERECORDING);
+                return;
+            }
+            if (OvenActive())
+            {
+                ShowStatus2(STRINGCANNOTSAVE);
+                return;
+            }
+
+            string value = Convert.ToString(numericUpDownProfileNumber.Value);
+            if (InputBox("FlowShow SE", STRINGTYPEDOWNPROFNUMBER, ref value) != DialogResult.OK)
+            {
+                return;
+            }
+            int profileNumber;
+            if (!int.TryParse(value, out profileNumber) || profileNumber < 0 || profileNumber > 29)
+            {
+                ShowStatus2(STRINGVALUE);
+                return;
+            }
+
+            ProfNumber = (byte)profileNumber;
+            SetProfileAsCurrent = true;
+            WriteProfile2();
+            SetProfileAsCurrent = false;
+            ShowStatus2(STRINGPROFILEWRITTEN);
+            ProfileNoToBeReadStr = "(";
+            ReadProfile1();
+        }
+
+        private void buttonWriteAll2_Click(object sender, EventArgs e)
+        {
+            if (GoOut == false)
+            {
+                ShowStatus2(STRINGCANNOTSAVEPROFILESRECORDING);
+                return;
+            }
+            if (OvenActive())
+            {
+                ShowStatus2(STRINGCANNOTSAVEALLOVENACTIVE);
+                return;
+            }
+
+            SetProfileAsCurrent = false;
+            for (ProfNumber = 0; ProfNumber < 30; ProfNumber++)
+            {
+                ShowStatus2(STRINGWRITTINGPROFILE + ProfNumber + STRINGWRITTINGPROFILEWAIT);
+                Application.DoEvents();
+                WriteProfile2();
+            }
+            ShowStatus2(STRINGPROFILESWRITTEN);
+        }
+
+        private void buttonOpen2_Click(object sender, EventArgs e)
+        {
+            openFileDialog1.Filter = "FSP files (*.fsp)|*.fsp";
+            openFileDialog1.FilterIndex = 1;
+            if (openFileDialog1.ShowDialog() != DialogResult.OK)
+            {
+                return;
+            }
+
+            parseCSV(openFileDialog1.FileName);
+            numericUpDownProfileNumber_ValueChanged(sender, e);
+            labelDatabasePath.Text = openFileDialog1.FileName;
+            ShowStatus2(STRINGPROFILESOPENED);
+        }
+
+        /// <summary>
         /// Zero-based like Visual Basic's Mid: at most length characters from startIndex on, and an
         /// empty string when startIndex lies past the end.
         /// </summary>

@@ -1499,6 +1499,7 @@ namespace FlowShow1
             this.numericUpDownProfileNumber.Name = "numericUpDownProfileNumber";
             this.numericUpDownProfileNumber.Size = new System.Drawing.Size(72, 20);
             this.numericUpDownProfileNumber.TabIndex = 10;
+            this.numericUpDownProfileNumber.ValueChanged += new System.EventHandler(this.numericUpDownProfileNumber_ValueChanged);
             // 
             // label16
             // 
@@ -1868,6 +1869,7 @@ namespace FlowShow1
             this.domainUpDownMultiZone2.TabIndex = 39;
             this.domainUpDownMultiZone2.Text = "REFL";
             this.domainUpDownMultiZone2.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.domainUpDownMultiZone2_KeyPress);
+            this.domainUpDownMultiZone2.SelectedItemChanged += new System.EventHandler(this.domainUpDownMultiZone2_SelectedItemChanged);
             // 
             // label25
             // 
@@ -2171,6 +2173,7 @@ namespace FlowShow1
             this.buttonRead2.TabIndex = 64;
             this.buttonRead2.Text = "Read all ";
             this.buttonRead2.UseVisualStyleBackColor = true;
+            this.buttonRead2.Click += new System.EventHandler(this.buttonRead2_Click);
             // 
             // buttonWriteOne2
             // 
@@ -2180,6 +2183,7 @@ namespace FlowShow1
             this.buttonWriteOne2.TabIndex = 65;
             this.buttonWriteOne2.Text = "Write one ";
             this.buttonWriteOne2.UseVisualStyleBackColor = true;
+            this.buttonWriteOne2.Click += new System.EventHandler(this.buttonWriteOne2_Click);
             // 
             // buttonWriteAll2
             // 
@@ -2189,6 +2193,7 @@ namespace FlowShow1
             this.buttonWriteAll2.TabIndex = 66;
             this.buttonWriteAll2.Text = "Write all ";
             this.buttonWriteAll2.UseVisualStyleBackColor = true;
+            this.buttonWriteAll2.Click += new System.EventHandler(this.buttonWriteAll2_Click);
             // 
             // label2
             // 
@@ -2207,6 +2212,7 @@ namespace FlowShow1
             this.buttonOpen2.TabIndex = 68;
             this.buttonOpen2.Text = "Open";
             this.buttonOpen2.UseVisualStyleBackColor = true;
+            this.buttonOpen2.Click += new System.EventHandler(this.buttonOpen2_Click);
             // 
             // buttonSave2
             // 
