@@ -261,6 +261,76 @@ namespace FlowShow1
         }
 
         /// <summary>
+        /// Draws the profile in the editor on zg2. Reference: the set points over time, falling
+        /// straight to the preheat temperature over the cool time. Temperature: the expected
+        /// temperature, which in each heating phase after preheat stays level for ColdHeaterSeconds,
+        /// then rises at OptimizedRamp times the phase's power and the PCB size factor until it meets
+        /// the set point; in cool-down it follows the reference. In minute mode the times are minutes.
+        /// </summary>
+        private void button7_Click(object sender, EventArgs e)
+        {
+            bool minutes = Convert.ToString(domainUpDownTimeMode2.SelectedItem) == "min";
+            double ramp = OptimizedRamp * (minutes ? 60 : 1) * (radioButtonLarge.Checked ? 0.8 : radioButtonMedium.Checked ? 0.9 : 1.0);
+            double delay = minutes ? ColdHeaterSeconds / 60.0 : ColdHeaterSeconds;
+
+            ZedGraph.IPointListEdit temperatureCurve = (ZedGraph.IPointListEdit)zg2.GraphPane.CurveList[0].Points;
+            ZedGraph.IPointListEdit referenceCurve = (ZedGraph.IPointListEdit)zg2.GraphPane.CurveList[1].Points;
+            temperatureCurve.Clear();
+            referenceCurve.Clear();
+
+            // Heating phases after preheat: temperature, time and power of each.
+            List<double[]> phases = new List<double[]>();
+            if (domainUpDownMultiZone2.SelectedIndex >= 1)
+            {
+                phases.Add(new double[] { (double)numericUpDownStep1Temp2.Value, (double)numericUpDownStep1Time2.Value, Convert.ToDouble(domainUpDownStep1Power2.SelectedItem) });
+            }
+            if (domainUpDownMultiZone2.SelectedIndex == 2)
+            {
+                phases.Add(new double[] { (double)numericUpDownStep2Temp2.Value, (double)numericUpDownStep2Time2.Value, Convert.ToDouble(domainUpDownStep2Power2.SelectedItem) });
+            }
+            phases.Add(new double[] { (double)numericUpDownReflTemp2.Value, (double)numericUpDownReflTime2.Value, Convert.ToDouble(domainUpDownReflPower2.SelectedItem) });
+
+            double preheatTemperature = (double)numericUpDownPrehTemp2.Value;
+            double time = (double)numericUpDownPrehTime2.Value;
+            double temperature = preheatTemperature;
+            referenceCurve.Add(0, preheatTemperature);
+            referenceCurve.Add(time, preheatTemperature);
+            temperatureCurve.Add(0, temperature);
+
+            foreach (double[] phase in phases)
+            {
+                referenceCurve.Add(time, phase[0]);
+                referenceCurve.Add(time + phase[1], phase[0]);
+
+                double level = Math.Min(delay, phase[1]);
+                temperatureCurve.Add(time + level, temperature);
+                double rate = ramp * phase[2] / 100;
+                double rise = Math.Max(0, phase[0] - temperature);
+                if (level + rise / rate <= phase[1])
+                {
+                    temperature = Math.Max(temperature, phase[0]);
+                    temperatureCurve.Add(time + level + rise / rate, temperature);
+                }
+                else
+                {
+                    temperature = temperature + rate * (phase[1] - level);
+                }
+                time = time + phase[1];
+                temperatureCurve.Add(time, temperature);
+            }
+
+            double coolTime = (double)numericUpDownCoolTime2.Value;
+            referenceCurve.Add(time + coolTime, preheatTemperature);
+            temperatureCurve.Add(time, phases[phases.Count - 1][0]);
+            temperatureCurve.Add(time + coolTime, preheatTemperature);
+
+            zg2.GraphPane.XAxis.Title.Text = minutes ? "Time (min)" : "Time (s)";
+            zg2.GraphPane.XAxis.Scale.Max = time + coolTime;
+            zg2.AxisChange();
+            zg2.Invalidate();
+        }
+
+        /// <summary>
         /// Zero-based like Visual Basic's Mid: at most length characters from startIndex on, and an
         /// empty string when startIndex lies past the end.
         /// </summary>

@@ -2155,6 +2155,7 @@ namespace FlowShow1
             this.button7.TabIndex = 62;
             this.button7.Text = "Draw ";
             this.button7.UseVisualStyleBackColor = true;
+            this.button7.Click += new System.EventHandler(this.button7_Click);
             // 
             // label4
             // 
