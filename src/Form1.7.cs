@@ -951,6 +951,53 @@ namespace FlowShow1
         }
 
         /// <summary>
+        /// Asks for the registration details and mails them, with the benefits chosen and, when
+        /// send SN is checked, the oven's model and serial number. The SMTP server and sender come
+        /// from the program's configuration, and so does the recipient.
+        /// </summary>
+        private void button5_Click(object sender, EventArgs e)
+        {
+            if (InputBoxRegistration3("FlowShow SE", STRINGREGISTERTOGAIN, ref valueSalutation, ref valueName, ref valueSurname, ref valueCompany, ref valueCountry) != DialogResult.OK)
+            {
+                return;
+            }
+
+            string body = valueSalutation + " " + valueName + " " + valueSurname + "\n" + valueCompany + "\n" + valueCountry + "\n";
+            foreach (CheckBox benefit in new CheckBox[] { checkBoxFirmwareUpdates3, checkBoxWhitePapers3 })
+            {
+                if (benefit.Checked)
+                {
+                    body = body + benefit.Text + "\n";
+                }
+            }
+            if (checkBoxSendSN.Checked)
+            {
+                body = body + OvenConnected + " " + stringOvenSerialPrefix + stringOvenSerial + "\n";
+            }
+
+            try
+            {
+                MailMessage mail = new MailMessage();
+                mail.To.Add(System.Configuration.ConfigurationManager.AppSettings["RegistrationRecipient"]);
+                mail.Subject = "Registration";
+                mail.Body = body;
+                new SmtpClient().Send(mail);
+            }
+            catch (Exception ex)
+            {
+                MessageBox.Show(ex.Message);
+            }
+        }
+
+        /// <summary>
+        /// Opens a new mail to the registration address in the user's mail program.
+        /// </summary>
+        private void button9_Click(object sender, EventArgs e)
+        {
+            System.Diagnostics.Process.Start("mailto:" + System.Configuration.ConfigurationManager.AppSettings["RegistrationRecipient"]);
+        }
+
+        /// <summary>
         /// Setting the flag before the call makes ReadLanguageXML open the selection dialog rather
         /// than reload the current language.
         /// </summary>

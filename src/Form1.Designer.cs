@@ -2320,6 +2320,7 @@ namespace FlowShow1
             this.button9.TabIndex = 9;
             this.button9.Text = "Email ";
             this.button9.UseVisualStyleBackColor = true;
+            this.button9.Click += new System.EventHandler(this.button9_Click);
             // 
             // button5
             // 
@@ -2329,6 +2330,7 @@ namespace FlowShow1
             this.button5.TabIndex = 10;
             this.button5.Text = "Send ";
             this.button5.UseVisualStyleBackColor = true;
+            this.button5.Click += new System.EventHandler(this.button5_Click);
             // 
             // label14
             // 
