@@ -494,6 +494,8 @@ namespace FlowShow1
 				}while(CloseForm2 == false);
 				
 				Form2.Hide();
+				// Mono leaves this window disabled when a modal dialog is hidden rather than closed.
+				this.Enabled = true;
 				
 				CloseForm2 = false;
 				EmptyChart = true;

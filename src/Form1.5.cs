@@ -1139,6 +1139,8 @@ namespace FlowShow1
             {
             }
             Form3.Hide();
+            // Mono leaves this window disabled when a modal dialog is hidden rather than closed.
+            this.Enabled = true;
 
             // Cancel on Form3: polling resumes and the oven is treated as disconnected.
             if (CloseFormSkip3 == true)

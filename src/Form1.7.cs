@@ -109,6 +109,8 @@ namespace FlowShow1
                 // The flag is reset so that the next call loads the chosen language without asking
                 // again.
                 RefreshLanguage = false;
+                // Mono leaves this window disabled when a modal dialog is hidden rather than closed.
+                this.Enabled = true;
                 
             }
 

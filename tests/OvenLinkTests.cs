@@ -216,6 +216,7 @@ namespace FlowShow1.Tests
                     harness.Click("buttonFW_Click");
 
                     Assert.Contains("Upgrading done. ProtoFlow S/E restarted.", harness.Messages);
+                    Assert.True(harness.Form.Enabled);
                     Assert.Contains("flashed 10 words: first 0x0000=0x940C, last 0x0009=0x3412", harness.OvenLog.ToString());
                 }
             });

@@ -38,6 +38,7 @@ namespace FlowShow1.Tests
                     harness.Click("buttonStart1_Click");
 
                     Assert.Equal("RECORDING FINISHED", harness.Text("reports"));
+                    Assert.True(harness.Form.Enabled);
                     CurveList curves = harness.Get<ZedGraphControl>("zg1").GraphPane.CurveList;
                     string[] rows = File.ReadAllLines(csvFile).Skip(1).ToArray();
                     Assert.True(rows.Length > 200);

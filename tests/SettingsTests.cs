@@ -58,6 +58,7 @@ namespace FlowShow1.Tests
                     Assert.Equal("Verwaltung/Kein Gerät", choose("German"));
                     Assert.Equal("Admin/No device connected", choose("English"));
                     Assert.Equal("Verwaltung/Kein Gerät", choose("Custom"));
+                    Assert.True(harness.Form.Enabled);
 
                     harness.Form.Dispose();
                     harness.Start();
