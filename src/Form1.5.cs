@@ -104,8 +104,8 @@ namespace FlowShow1
             numericUpDownStep1Temp2.Maximum = 320;
             numericUpDownStep2Temp2.Maximum = 320;
 
-            textBoxShortName2.Text = Convert.ToString(strShortNameReadStr2[n]).TrimEnd();
-            textBoxExtraInfo2.Text = Convert.ToString(strExtraInfoReadStr2[n]).TrimEnd();
+            textBoxShortName2.Text = (strShortNameReadStr2[n] ?? "").TrimEnd();
+            textBoxExtraInfo2.Text = (strExtraInfoReadStr2[n] ?? "").TrimEnd();
             domainUpDownTimeMode2.SelectedItem = strTimeMode2[n];
             domainUpDownMultiZone2.SelectedItem = strMultiZone2[n];
             numericUpDownPrehTemp2.Value = intPrehTemp2[n];

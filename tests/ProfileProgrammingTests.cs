@@ -29,6 +29,10 @@ namespace FlowShow1.Tests
                     harness.Start();
                     harness.Connect();
                     NumericUpDown profileNumber = harness.Get<NumericUpDown>("numericUpDownProfileNumber");
+                    // A slot that nothing has filled yet shows as empty.
+                    profileNumber.Value = 1;
+                    Assert.Equal("", harness.Text("textBoxShortName2"));
+                    profileNumber.Value = 0;
 
                     harness.Click("buttonRead2_Click");
                     Assert.Equal("Profiles read.", harness.Text("labelStatus2"));
