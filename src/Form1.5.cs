@@ -155,27 +155,32 @@ namespace FlowShow1
         }
 
         /// <summary>
-        /// Asks the oven for its status; true while it runs a profile or has just ended one.
+        /// Refuses a transfer with the first message during a recording and with the second while
+        /// the oven's status shows it running a profile or having just ended one.
         /// </summary>
-        private bool OvenActive()
+        private bool TransferRefused(string duringRecording, string ovenActive)
         {
+            if (GoOut == false)
+            {
+                ShowStatus2(duringRecording);
+                return true;
+            }
             dataToWriteTest[0] = 115;
             FTWrite();
             numBytesToRead = 19;
             FTRead();
-            return (readData[0] >= '1' & readData[0] <= '6') | readData[0] == 'e';
+            if ((readData[0] >= '1' & readData[0] <= '6') | readData[0] == 'e')
+            {
+                ShowStatus2(ovenActive);
+                return true;
+            }
+            return false;
         }
 
         private void buttonRead2_Click(object sender, EventArgs e)
         {
-            if (GoOut == false)
+            if (TransferRefused(STRINGCANNOTREADPROFILERECORDING, STRINGCANNOTREAD))
             {
-                ShowStatus2(STRINGCANNOTREADPROFILERECORDING);
-                return;
-            }
-            if (OvenActive())
-            {
-                ShowStatus2(STRINGCANNOTREAD);
                 return;
             }
 
@@ -190,14 +195,8 @@ namespace FlowShow1
 
         private void buttonWriteOne2_Click(object sender, EventArgs e)
         {
-            if (GoOut == false)
+            if (TransferRefused(STRINGCANNOTSAVEPROFILERECORDING, STRINGCANNOTSAVE))
             {
-                ShowStatus2(STRINGCANNOTSAVEPROFILERECORDING);
-                return;
-            }
-            if (OvenActive())
-            {
-                ShowStatus2(STRINGCANNOTSAVE);
                 return;
             }
 
@@ -224,14 +223,8 @@ namespace FlowShow1
 
         private void buttonWriteAll2_Click(object sender, EventArgs e)
         {
-            if (GoOut == false)
+            if (TransferRefused(STRINGCANNOTSAVEPROFILESRECORDING, STRINGCANNOTSAVEALLOVENACTIVE))
             {
-                ShowStatus2(STRINGCANNOTSAVEPROFILESRECORDING);
-                return;
-            }
-            if (OvenActive())
-            {
-                ShowStatus2(STRINGCANNOTSAVEALLOVENACTIVE);
                 return;
             }
 
