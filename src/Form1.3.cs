@@ -131,7 +131,7 @@ namespace FlowShow1
 					GoOut = true;
 					buttonStart1.Enabled = true;
 					button2.Enabled = false;
-					checkBox1.Enabled = true;
+					checkBox1.Enabled = OvenIsRegistered;
 					return;
 				}
 				//==================================================================
@@ -500,7 +500,7 @@ namespace FlowShow1
 				CloseForm2 = false;
 				EmptyChart = true;
 				checkBox1.Checked = AutoStartCheckedBackup;
-				checkBox1.Enabled = true;
+				checkBox1.Enabled = OvenIsRegistered;
 			}
 			//==================================================================================
 		}

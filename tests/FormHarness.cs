@@ -51,6 +51,8 @@ namespace FlowShow1.Tests
                 File.Copy(Path.Combine(RepoFolder, "src", file), Path.Combine(WorkFolder, InstallFolder + file));
             }
             Environment.CurrentDirectory = WorkFolder;
+            // A new start of the program: the key that an earlier Form1 of this process saved is not kept in memory.
+            typeof(Form1).GetField("registered", All).SetValue(null, null);
 
             Oven = new Oven.OvenStandIn(model, "S1230N456", OvenLog);
             TcpListener free = new TcpListener(IPAddress.Loopback, 0);

@@ -140,6 +140,7 @@ namespace FlowShow1.Tests
                     harness.Connect();
                     harness.Get<System.Windows.Forms.TextBox>("textBox3").Text = "TRIAL";
                     System.Windows.Forms.CheckBox autostart = harness.Get<System.Windows.Forms.CheckBox>("checkBox1");
+                    harness.Click("buttonStart1_Click");
                     Assert.True(autostart.Enabled);
                     autostart.Checked = true;
                     harness.OnDialog = dialog => { FormHarness.Press(dialog, "Skip"); return true; };
@@ -149,7 +150,7 @@ namespace FlowShow1.Tests
 
                     Assert.Equal("RECORDING FINISHED", harness.Text("reports"));
                     Assert.True(harness.Get<ZedGraphControl>("zg1").GraphPane.CurveList[0].Points.Count > 200);
-                    Assert.True(autostart.Checked);
+                    Assert.True(autostart.Checked && autostart.Enabled);
                 }
             });
         }

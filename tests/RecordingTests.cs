@@ -34,11 +34,16 @@ namespace FlowShow1.Tests
                         return true;
                     };
 
+                    // Unregistered, neither Start on the idle oven nor the finished run unlocks Autostart.
+                    CheckBox autostart = harness.Get<CheckBox>("checkBox1");
+                    harness.Click("buttonStart1_Click");
+                    Assert.False(autostart.Enabled);
                     harness.Oven.StartKey();
                     harness.Click("buttonStart1_Click");
 
                     Assert.Equal("RECORDING FINISHED", harness.Text("reports"));
                     Assert.True(harness.Form.Enabled);
+                    Assert.False(autostart.Enabled);
                     CurveList curves = harness.Get<ZedGraphControl>("zg1").GraphPane.CurveList;
                     string[] rows = File.ReadAllLines(csvFile).Skip(1).ToArray();
                     Assert.True(rows.Length > 200);
