@@ -852,6 +852,9 @@ namespace FlowShow1
 	
 			ReadLanguageXML();
 			
+			// The editor shows slot 0 of the profile arrays, so that what it shows is what is stored.
+			numericUpDownProfileNumber_ValueChanged(sender, e);
+			
 			timer1.Enabled = true;
 		}
 	

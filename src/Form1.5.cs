@@ -104,9 +104,12 @@ namespace FlowShow1
             numericUpDownStep1Temp2.Maximum = 320;
             numericUpDownStep2Temp2.Maximum = 320;
 
+            // The time mode is shown after the temperatures, so that the minute-mode cap of 220
+            // does not clamp them; until then the editor is in seconds mode.
+            string timeMode = strTimeMode2[n];
+            domainUpDownTimeMode2.SelectedIndex = 0;
             textBoxShortName2.Text = (strShortNameReadStr2[n] ?? "").TrimEnd();
             textBoxExtraInfo2.Text = (strExtraInfoReadStr2[n] ?? "").TrimEnd();
-            domainUpDownTimeMode2.SelectedItem = strTimeMode2[n];
             domainUpDownMultiZone2.SelectedItem = strMultiZone2[n];
             numericUpDownPrehTemp2.Value = intPrehTemp2[n];
             numericUpDownPrehTime2.Value = intPrehTime2[n];
@@ -117,6 +120,7 @@ namespace FlowShow1
             numericUpDownStep1Time2.Value = intStep1Time2[n];
             domainUpDownStep1Power2.SelectedItem = strStep1Ramp2[n];
             numericUpDownStep2Temp2.Value = intStep2Temp2[n];
+            domainUpDownTimeMode2.SelectedItem = timeMode;
             numericUpDownStep2Time2.Value = intStep2Time2[n];
             domainUpDownStep2Power2.SelectedItem = strStep2Ramp2[n];
             numericUpDownCoolSpeed2.Value = intCoolSpeed2[n];

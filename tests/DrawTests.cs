@@ -21,9 +21,11 @@ namespace FlowShow1.Tests
         {
             FormHarness.RunUi(() =>
             {
-                using (FormHarness harness = new FormHarness(withOven: false))
+                using (FormHarness harness = new FormHarness())
                 {
                     harness.Start();
+                    harness.Connect();
+                    harness.Click("buttonRead2_Click");
                     harness.Set("OptimizedRamp", 2.0);
                     harness.Set("ColdHeaterSeconds", 5);
 

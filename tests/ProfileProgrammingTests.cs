@@ -28,6 +28,13 @@ namespace FlowShow1.Tests
                 {
                     harness.Start();
                     harness.Connect();
+                    // Right after start, the editor shows slot 0 and an edit is what Write one sends.
+                    harness.Get<NumericUpDown>("numericUpDownPrehTemp2").Value = 140;
+                    harness.Get<NumericUpDown>("numericUpDownReflTemp2").Value = 230;
+                    harness.Get<NumericUpDown>("numericUpDownReflTime2").Value = 45;
+                    harness.OnDialog = Answer("0", "OK");
+                    harness.Click("buttonWriteOne2_Click");
+                    Assert.Equal(new[] { "140", "230", "45", "" }, new[] { "labelPrehTemp1", "labelReflTemp1", "labelReflTime1", "labelShortName1" }.Select(label => harness.Text(label).Trim()));
                     NumericUpDown profileNumber = harness.Get<NumericUpDown>("numericUpDownProfileNumber");
                     // A slot that nothing has filled yet shows as empty.
                     profileNumber.Value = 1;
@@ -38,7 +45,13 @@ namespace FlowShow1.Tests
                     Assert.Equal("Profiles read.", harness.Text("labelStatus2"));
                     Assert.Equal("Current database not saved.", harness.Text("labelDatabasePath"));
                     Assert.Equal(System.Drawing.Color.Red, harness.Get<Label>("labelFrameStatus2").BackColor);
-                    Assert.Equal("PROFILE0", harness.Text("textBoxShortName2"));
+                    Assert.Equal(140, harness.Get<NumericUpDown>("numericUpDownPrehTemp2").Value);
+                    // A minute-mode profile above 220 °C shows its temperature, and so does the next one.
+                    harness.Get<string[]>("strTimeMode2")[4] = "min";
+                    harness.Get<int[]>("intReflTemp2")[4] = 229;
+                    profileNumber.Value = 4;
+                    Assert.Equal(229, harness.Get<NumericUpDown>("numericUpDownReflTemp2").Value);
+                    Assert.Equal("min", harness.Text("domainUpDownTimeMode2"));
                     profileNumber.Value = 3;
                     Assert.Equal("PROFILE3", harness.Text("textBoxShortName2"));
                     Assert.Equal(245, harness.Get<NumericUpDown>("numericUpDownReflTemp2").Value);
