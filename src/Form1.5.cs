@@ -262,7 +262,8 @@ namespace FlowShow1
         /// straight to the preheat temperature over the cool time. Temperature: the expected
         /// temperature, which in each heating phase after preheat stays level for ColdHeaterSeconds,
         /// then rises at OptimizedRamp times the phase's power and the PCB size factor until it meets
-        /// the set point; in cool-down it follows the reference. In minute mode the times are minutes.
+        /// the set point; in cool-down it falls from where it stands to the preheat temperature over
+        /// the cool time. In minute mode the times are minutes.
         /// </summary>
         private void button7_Click(object sender, EventArgs e)
         {
@@ -318,10 +319,14 @@ namespace FlowShow1
 
             double coolTime = (double)numericUpDownCoolTime2.Value;
             referenceCurve.Add(time + coolTime, preheatTemperature);
-            temperatureCurve.Add(time, phases[phases.Count - 1][0]);
             temperatureCurve.Add(time + coolTime, preheatTemperature);
 
             zg2.GraphPane.XAxis.Title.Text = minutes ? "Time (min)" : "Time (s)";
+            // Form1_Load's fixed steps suit seconds; minutes get steps that fit the axis.
+            zg2.GraphPane.XAxis.Scale.MajorStep = 40;
+            zg2.GraphPane.XAxis.Scale.MinorStep = 10;
+            zg2.GraphPane.XAxis.Scale.MajorStepAuto = minutes;
+            zg2.GraphPane.XAxis.Scale.MinorStepAuto = minutes;
             zg2.GraphPane.XAxis.Scale.Max = time + coolTime;
             zg2.AxisChange();
             zg2.Invalidate();

@@ -37,11 +37,15 @@ namespace FlowShow1.Tests
                         Enumerable.Range(0, reference.Count).Select(point => reference[point].X + ":" + reference[point].Y));
                     Assert.Equal(230, preview.XAxis.Scale.Max);
 
+                    // A large board's ramp ends the reflow at 238 °C.
                     harness.Get<RadioButton>("radioButtonLarge").Checked = true;
-                    Assert.Equal(150, Reaches(harness, 245));
+                    Assert.Equal(150, Reaches(harness, 237.9));
                     harness.Get<RadioButton>("radioButtonSmall").Checked = true;
+                    // At half power the reflow ends at 205 °C, and cool-down falls from there.
                     harness.Get<DomainUpDown>("domainUpDownReflPower2").SelectedItem = "50";
-                    Assert.Equal(150, Reaches(harness, 245));
+                    Assert.Equal(150, Reaches(harness, 205));
+                    IPointList expected = preview.CurveList[0].Points;
+                    Assert.Equal(205, Enumerable.Range(0, expected.Count).Max(point => expected[point].Y));
                     harness.Get<DomainUpDown>("domainUpDownReflPower2").SelectedItem = "100";
 
                     // Step 1 at 200 °C for 30 s comes before the reflow.
@@ -58,6 +62,10 @@ namespace FlowShow1.Tests
                     harness.Get<NumericUpDown>("numericUpDownCoolTime2").Value = 1;
                     Assert.Equal(3 + 5 / 60.0 + 95 / 120.0, Reaches(harness, 245), 6);
                     Assert.Equal(6, preview.XAxis.Scale.Max);
+                    Assert.InRange(preview.XAxis.Scale.MajorStep, 0.5, 2);
+                    harness.Get<DomainUpDown>("domainUpDownTimeMode2").SelectedItem = "s";
+                    harness.Click("button7_Click");
+                    Assert.Equal(40, preview.XAxis.Scale.MajorStep);
                 }
             });
         }
