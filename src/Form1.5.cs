@@ -418,6 +418,7 @@ namespace FlowShow1
             long Filesize = 0;
             int maxlength = 0;
             int mk = 0;
+            parsedData.Clear();
             try
             {
                 using (StreamReader readFile = new StreamReader(path))
@@ -570,7 +571,7 @@ namespace FlowShow1
 
             timerFrame3.Enabled = false;
 
-            buttonCalibrate3.Enabled = true;
+            buttonCalibrate3.Enabled = OvenIsRegistered;
             buttonFW.Enabled = true;
             labelFrame3.BackColor = Color.Transparent;
             labelStatus3.Visible = false;
@@ -1069,6 +1070,7 @@ namespace FlowShow1
             }
             else
             {
+                timer1.Enabled = true;
                 return;
             }
 
@@ -1174,6 +1176,8 @@ namespace FlowShow1
             }
             else
             {
+                timer1.Enabled = true;
+                OvenConnectedBool = false;
                 return;
             }
 

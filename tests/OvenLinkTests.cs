@@ -186,17 +186,19 @@ namespace FlowShow1.Tests
         }
 
         [Fact]
-        public void FirmwareUpgradeFlashesTheWordsOfTheHexFile()
+        public void EachUpgradeFlashesTheWordsOfItsHexFile()
         {
             FormHarness.RunUi(() =>
             {
                 using (FormHarness harness = new FormHarness())
                 {
                     string hexFile = Path.Combine(harness.WorkFolder, "main.hex");
+                    string secondFile = Path.Combine(harness.WorkFolder, "second.hex");
                     File.WriteAllText(hexFile,
                         ":100000000C9434000C9446000C9446000C94460036\r\n" +
                         ":04001000AA55123400\r\n" +
                         ":00000001FF\r\n");
+                    File.WriteAllText(secondFile, ":040000001122334400\r\n:00000001FF\r\n");
                     harness.Start();
                     harness.Connect();
                     harness.OnDialog = dialog =>
@@ -219,6 +221,46 @@ namespace FlowShow1.Tests
                     Assert.Contains("Upgrading done. ProtoFlow S/E restarted.", harness.Messages);
                     Assert.True(harness.Form.Enabled);
                     Assert.Contains("flashed 10 words: first 0x0000=0x940C, last 0x0009=0x3412", harness.OvenLog.ToString());
+                    // Unregistered, Optimize stays locked.
+                    Assert.False(harness.Get<System.Windows.Forms.Button>("buttonCalibrate3").Enabled);
+
+                    harness.Messages.Clear();
+                    hexFile = secondFile;
+                    harness.Click("buttonFW_Click");
+                    Assert.Contains("Upgrading done. ProtoFlow S/E restarted.", harness.Messages);
+                    Assert.Contains("flashed 2 words: first 0x0000=0x2211, last 0x0001=0x4433", harness.OvenLog.ToString());
+                }
+            });
+        }
+
+        [Fact]
+        public void CancellingAnUpgradeTurnsPollingBackOn()
+        {
+            FormHarness.RunUi(() =>
+            {
+                using (FormHarness harness = new FormHarness())
+                {
+                    harness.Start();
+                    harness.Connect();
+                    System.Windows.Forms.Timer timer1 = harness.Get<System.Windows.Forms.Timer>("timer1");
+
+                    harness.MessageAnswer = "Cancel";
+                    harness.Click("buttonFW_Click");
+                    Assert.True(timer1.Enabled);
+
+                    harness.MessageAnswer = "OK";
+                    harness.OnDialog = dialog =>
+                    {
+                        if (dialog.Text != "Open")
+                        {
+                            harness.Oven.Boot();
+                        }
+                        FormHarness.Press(dialog, dialog.Text == "Open" ? "Cancel" : "Main program");
+                        return true;
+                    };
+                    harness.Click("buttonFW_Click");
+                    Assert.True(timer1.Enabled);
+                    Assert.False(harness.Get<bool>("OvenConnectedBool"));
                 }
             });
         }
