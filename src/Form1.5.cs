@@ -727,7 +727,7 @@ namespace FlowShow1
                     }
                     else
                     {
-                        MessageBox.Show("Name should be should be max. 5 characters long", "FlowShow SE", System.Windows.Forms.MessageBoxButtons.OK);
+                        MessageBox.Show(STRINGNAMESHOULDBE, "FlowShow SE", System.Windows.Forms.MessageBoxButtons.OK);
                     }
 
                 }
@@ -754,7 +754,7 @@ namespace FlowShow1
                     }
                     else
                     {
-                        MessageBox.Show("Name should be should be max. 5 characters long", "FlowShow SE", System.Windows.Forms.MessageBoxButtons.OK);
+                        MessageBox.Show(STRINGNAMESHOULDBE, "FlowShow SE", System.Windows.Forms.MessageBoxButtons.OK);
                     }
 
                 }
@@ -781,7 +781,7 @@ namespace FlowShow1
                     }
                     else
                     {
-                        MessageBox.Show("Name should be should be max. 5 characters long", "FlowShow SE", System.Windows.Forms.MessageBoxButtons.OK);
+                        MessageBox.Show(STRINGNAMESHOULDBE, "FlowShow SE", System.Windows.Forms.MessageBoxButtons.OK);
                     }
 
                 }

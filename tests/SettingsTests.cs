@@ -17,6 +17,15 @@ namespace FlowShow1.Tests
                 using (FormHarness harness = new FormHarness(withOven: false))
                 {
                     harness.Start();
+                    harness.OnDialog = dialog =>
+                    {
+                        FormHarness.Descendants(dialog).OfType<TextBox>().Single().Text = "Heater";
+                        FormHarness.Press(dialog, "OK");
+                        return true;
+                    };
+                    harness.Click("labelCh11Name_DoubleClick");
+                    Assert.Equal(new[] { "Name should be max. 5 characters long" }, harness.Messages);
+                    harness.Messages.Clear();
                     harness.Get<Label>("labelCh21Name").Text = "Board";
                     harness.Get<CheckBox>("checkBoxLeft1").Checked = false;
                     harness.Form.Dispose();
