@@ -507,6 +507,8 @@ namespace FlowShow1
 
 
             flashpages = 0;
+            Percents = 0;
+            NoOfPages = 0;
 
 
             FTSetup();

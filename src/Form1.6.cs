@@ -687,7 +687,6 @@ namespace FlowShow1
         {
             tabControl1.SelectedTab = tabPage3;
 
-            // Convert.ToByte throws OverflowException if Percents passes 255.
             labelStatus3.Text = STRINGUPGRADINGFIRMWARE2 + Convert.ToByte(Percents) + STRINGPERCENTDONE;
 
             if (labelFrame3.BackColor == Color.Transparent)

@@ -224,10 +224,13 @@ namespace FlowShow1.Tests
                     // Unregistered, Optimize stays locked.
                     Assert.False(harness.Get<System.Windows.Forms.Button>("buttonCalibrate3").Enabled);
 
+                    int percents = harness.Get<int>("Percents");
                     harness.Messages.Clear();
                     hexFile = secondFile;
                     harness.Click("buttonFW_Click");
                     Assert.Contains("Upgrading done. ProtoFlow S/E restarted.", harness.Messages);
+                    // Both files pad the whole flash, so the progress counts up again from 0 to the same end.
+                    Assert.Equal(percents, harness.Get<int>("Percents"));
                     Assert.Contains("flashed 2 words: first 0x0000=0x2211, last 0x0001=0x4433", harness.OvenLog.ToString());
                 }
             });
