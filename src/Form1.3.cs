@@ -478,8 +478,13 @@ namespace FlowShow1
 				label1.TextAlign = ContentAlignment.TopCenter;
 				Form2.Controls.Add(label1);
 				
-				// ShowDialog blocks until Form2 is hidden or closed.
+				// ShowDialog blocks until Form2 is hidden or closed. Closing it by its title bar
+				// skips the export, as Skip does.
 				Form2.ShowDialog();
+				if(CloseForm2 == false)
+				{
+					Skip(Form2, EventArgs.Empty);
+				}
 				
 				while(Form2.Visible == true)
 				{

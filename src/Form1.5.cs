@@ -1136,8 +1136,12 @@ namespace FlowShow1
 
 
             // ShowDialog returns once a button handler hides Form3. CloseForm3 and CloseFormSkip3
-            // carry which choice was made.
+            // carry which choice was made; closing Form3 by its title bar cancels, as Cancel does.
             Form3.ShowDialog();
+            if (CloseForm3 == false)
+            {
+                Skip3(Form3, EventArgs.Empty);
+            }
 
             while(Form3.Visible)
             this.Enabled = false;

@@ -90,8 +90,13 @@ namespace FlowShow1
                  FormLanguage.Controls.Add(label4);
 
                  // This call blocks until the language form closes. The steps after it depend on
-                 // the choice made there.
+                 // the choice made there; closing it by its title bar keeps the current language.
                  FormLanguage.ShowDialog();
+                 if (!CloseFormLanguage)
+                 {
+                     CloseFormLanguage = true;
+                     CloseComboBoxLanguage = true;
+                 }
                
                  ComboBoxLanguage.Show();
                  

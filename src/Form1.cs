@@ -381,8 +381,12 @@ namespace FlowShow1
                 Form2.Controls.Add(label);
 
                 // ShowDialog does not return until Form2 is closed or hidden by one of its three
-                // buttons.
+                // buttons. Closing it by its title bar skips the export, as Skip does.
                 Form2.ShowDialog();
+                if (CloseForm2 == false)
+                {
+                    Skip(Form2, EventArgs.Empty);
+                }
                 // The main form stays disabled for as long as Form2 is visible, so it cannot be
                 // used during the export choice.
                 while (Form2.Visible == true) { this.Enabled = false; }

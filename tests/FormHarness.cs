@@ -161,6 +161,35 @@ namespace FlowShow1.Tests
             return Call(handler, Form, EventArgs.Empty);
         }
 
+        /// <summary>
+        /// Runs a handler of Form1 and closes each of its dialogs by the title bar's close box. Should
+        /// it still wait ten seconds after that, it waits on a dialog that is gone: these flags of
+        /// Form1 are then set, as the dialog's buttons would, so that it ends. Returns whether it
+        /// ended without them.
+        /// </summary>
+        public bool EndsWhenItsDialogIsClosed(string handler, params string[] flags)
+        {
+            bool released = false;
+            using (System.Threading.Timer release = new System.Threading.Timer(state =>
+            {
+                released = true;
+                foreach (string flag in flags)
+                {
+                    Set(flag, true);
+                }
+            }))
+            {
+                OnDialog = dialog =>
+                {
+                    dialog.BeginInvoke(new Action(dialog.Close));
+                    release.Change(10000, Timeout.Infinite);
+                    return true;
+                };
+                Click(handler);
+            }
+            return !released;
+        }
+
         public static IEnumerable<Control> Descendants(Control parent)
         {
             foreach (Control child in parent.Controls)

@@ -151,6 +151,11 @@ namespace FlowShow1.Tests
                     Assert.Equal("RECORDING FINISHED", harness.Text("reports"));
                     Assert.True(harness.Get<ZedGraphControl>("zg1").GraphPane.CurveList[0].Points.Count > 200);
                     Assert.True(autostart.Checked && autostart.Enabled);
+
+                    // Closing the export prompt of the next run by its title bar skips the export.
+                    harness.Oven.StartKey();
+                    Assert.True(harness.EndsWhenItsDialogIsClosed("timer1_Tick", "CloseForm2"));
+                    Assert.True(harness.Form.Enabled);
                 }
             });
         }
@@ -264,6 +269,10 @@ namespace FlowShow1.Tests
                     harness.Click("buttonFW_Click");
                     Assert.True(timer1.Enabled);
                     Assert.False(harness.Get<bool>("OvenConnectedBool"));
+
+                    // Closing Form3 by its title bar cancels as well.
+                    Assert.True(harness.EndsWhenItsDialogIsClosed("buttonFW_Click", "CloseForm3", "CloseFormSkip3"));
+                    Assert.True(timer1.Enabled);
                 }
             });
         }

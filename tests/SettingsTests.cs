@@ -49,6 +49,9 @@ namespace FlowShow1.Tests
                     File.WriteAllText(FormHarness.InstallFolder + "lang_CUST.xml",
                         "<?xml version=\"1.0\" encoding=\"utf-8\"?>\n<catalog>\n  <STRINGADMIN>Verwaltung</STRINGADMIN>\n  <STRINGNODEVICE>Kein Gerät</STRINGNODEVICE>\n</catalog>\n");
                     harness.Start();
+                    // Closing the dialog by its title bar keeps the language.
+                    Assert.True(harness.EndsWhenItsDialogIsClosed("buttonLanguage3_Click", "CloseFormLanguage", "CloseComboBoxLanguage"));
+                    Assert.Equal("Admin", harness.Text("tabPage3"));
                     string language = null;
                     harness.OnDialog = dialog =>
                     {
