@@ -409,7 +409,8 @@ namespace FlowShow1
 
         /// <summary>
         /// Reads a HEX file as text into HexFileArray and pads it to the block size. It then runs
-        /// the whole upgrade exchange with the oven.
+        /// the whole upgrade exchange with the oven. A file that cannot be read shows the error and
+        /// returns null before anything is sent.
         /// </summary>
         public List<string[]> parseCSVFW(string path)
         {
@@ -435,6 +436,7 @@ namespace FlowShow1
             catch (Exception e)
             {
                 MessageBox.Show(e.Message);
+                return null;
             }
 
             Filesize = 0;
@@ -466,10 +468,8 @@ namespace FlowShow1
 
             }      
   
-            String FilenameHex = path;
-            FileInfo TheFile = new FileInfo(FilenameHex);
-
-            Filesize = TheFile.Length;
+            // The buffered data holds each line with CR LF, whatever the file's own line endings.
+            Filesize = sk;
             // Worked example: a 300-byte file with 128-byte blocks gives 2 blocks and a remainder
             // of 44, so lastBlockSize becomes 84. Since 84 > 64 the count rises to 3, and the loop
             // below fills bytes 300..383 with 0xFF, so the data ends on the block boundary at 384.
@@ -482,8 +482,6 @@ namespace FlowShow1
                 NumberOfBlocks = NumberOfBlocks + 1;
             }
             
-            // Padding starts at the file's length on disk. That matches sk above only when every
-            // line in the file ends in CR LF.
             mk = (int)Filesize;
             for (; mk <= Filesize + (lastBlockSize - 1); mk++)
             {
@@ -1176,6 +1174,7 @@ namespace FlowShow1
             if (openFileDialog1.ShowDialog() == DialogResult.OK)
             {
                 myStream = openFileDialog1.OpenFile();
+                myStream.Close();
 
                 sourcepath = Convert.ToString(openFileDialog1.FileName);
                 parseCSVFW(sourcepath);

@@ -566,6 +566,10 @@ namespace FlowShow1
                     while (h < k)
                     {
                        FillWithFF();
+                       if (readData[0] != 'y')
+                       {
+                           return;
+                       }
                        h++;
 
                        WritePageIfNeeded();
@@ -663,6 +667,10 @@ namespace FlowShow1
                     while (k <= ENDOFAPPFLASH)
                     {
                         FillWithFF();
+                        if (readData[0] != 'y')
+                        {
+                            return;
+                        }
 
 
                         k++;

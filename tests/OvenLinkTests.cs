@@ -237,6 +237,23 @@ namespace FlowShow1.Tests
                     // Both files pad the whole flash, so the progress counts up again from 0 to the same end.
                     Assert.Equal(percents, harness.Get<int>("Percents"));
                     Assert.Contains("flashed 2 words: first 0x0000=0x2211, last 0x0001=0x4433", harness.OvenLog.ToString());
+
+                    // Lines that end in LF alone: the padding starts after the data, not inside it.
+                    hexFile = Path.Combine(harness.WorkFolder, "lf.hex");
+                    File.WriteAllText(hexFile, ":02000000112200\n:02000200334400\n:02000400556600\n:02000600778800\n:00000001FF\n");
+                    harness.Click("buttonFW_Click");
+                    Assert.Contains("flashed 4 words: first 0x0000=0x2211, last 0x0003=0x8877", harness.OvenLog.ToString());
+
+                    // A file that can't be read shows why, and nothing is erased or flashed.
+                    harness.Messages.Clear();
+                    harness.Oven.Boot();
+                    string log = harness.OvenLog.ToString();
+                    using (File.Open(hexFile, FileMode.Open, FileAccess.Read, FileShare.None))
+                    {
+                        harness.Call("parseCSVFW", hexFile);
+                    }
+                    Assert.Contains(hexFile, Assert.Single(harness.Messages));
+                    Assert.DoesNotContain("flashed", harness.OvenLog.ToString().Substring(log.Length));
                 }
             });
         }
