@@ -251,7 +251,10 @@ namespace FlowShow1
                 return;
             }
 
-            parseCSV(openFileDialog1.FileName);
+            if (parseCSV(openFileDialog1.FileName) == null)
+            {
+                return;
+            }
             numericUpDownProfileNumber_ValueChanged(sender, e);
             labelDatabasePath.Text = openFileDialog1.FileName;
             ShowStatus2(STRINGPROFILESOPENED);
@@ -348,6 +351,8 @@ namespace FlowShow1
         /// <summary>
         /// Loads 30 profiles from a CSV file. The first row is a header and each of the next 30
         /// rows fills one profile slot. Field 0 is not used; fields 1..17 map to the arrays below.
+        /// A file that cannot be read shows the error and returns null, leaving the profiles as
+        /// they were.
         /// </summary>
         public List<string[]> parseCSV(string path)
         {
@@ -372,12 +377,11 @@ namespace FlowShow1
             catch (Exception e)
             {
                 MessageBox.Show(e.Message);
-
+                return null;
             }
 
             // The loop throws if there are fewer than 31 rows, fewer than 18 fields in a row, or a
-            // numeric field that is not a number or lies outside the Int16 range. A read error
-            // leaves the list empty, so this also throws.
+            // numeric field that is not a number or lies outside the Int16 range.
             string[][] parsedData2 = parsedData.ToArray();
 
             i = 0;

@@ -117,6 +117,16 @@ namespace FlowShow1.Tests
                     Assert.Equal(file, harness.Text("labelDatabasePath"));
                     Assert.Equal("Profiles opened from file.", harness.Text("labelStatus2"));
                     Assert.Equal("NEW0", harness.Text("textBoxShortName2"));
+
+                    // A file that can't be read shows why and leaves the profiles and the database as they were.
+                    harness.Messages.Clear();
+                    using (File.Open(file, FileMode.Open, FileAccess.Read, FileShare.None))
+                    {
+                        harness.Click("buttonOpen2_Click");
+                    }
+                    Assert.Contains(file, Assert.Single(harness.Messages));
+                    Assert.Equal(Enumerable.Range(100, 30), preheat);
+                    Assert.Equal(file, harness.Text("labelDatabasePath"));
                 }
             });
         }
