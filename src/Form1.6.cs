@@ -307,14 +307,14 @@ namespace FlowShow1
 
                             if (OvenConnected == "ProtoFlow E")
                             {
-                                if (temperature[0] >= intReflTemp2[2])
+                                if (temperature[0] >= intReflTemp2[0])
                                 {
                                     k++;
                                 }
                             }
                             else
                             {
-                                if (temperature[2] >= intReflTemp2[2])
+                                if (temperature[2] >= intReflTemp2[0])
                                 {
                                     k++;
                                 }
