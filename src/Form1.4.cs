@@ -220,6 +220,7 @@ namespace FlowShow1
                 CloseForm2 = true;
                 Form2.Hide();
             }
+            SaveFileDialog.Dispose();
 
         }
         // -------------------------------------------------------------------------------------
@@ -325,6 +326,7 @@ namespace FlowShow1
                 labelFrameStatus2.BackColor = System.Drawing.Color.Red;
                 labelDatabasePath.Text = "";
             }
+            SaveFileDialog.Dispose();
 
         }
         // -------------------------------------------------------------------------------------
@@ -385,6 +387,7 @@ namespace FlowShow1
                 m_CSVWriter.Close();
                 MessageBox.Show(STRINGCSVSAVED, " GALDELIO FlowShow SE ", MessageBoxButtons.OK);
             }
+            SaveFileDialog.Dispose();
 
         }
         // -------------------------------------------------------------------------------------

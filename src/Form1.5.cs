@@ -636,6 +636,7 @@ namespace FlowShow1
 
             DialogResult dialogResult = form.ShowDialog();
             value = textBox.Text;
+            form.Dispose();
             return dialogResult;
         }
 
@@ -711,6 +712,7 @@ namespace FlowShow1
             valueSurname = textBoxSurname.Text;
             valueCompany = textBoxCompany.Text;
             valueCountry = textBoxCountry.Text;
+            form.Dispose();
             return dialogResult;
         }
 
@@ -882,6 +884,7 @@ namespace FlowShow1
 
                 pathRemote = null;
                 myStream = openFileDialog1.OpenFile();
+                myStream.Close();
 
                 pathRemote = Convert.ToString(openFileDialog1.FileName);
                 System.Diagnostics.Process.Start(pathRemote);

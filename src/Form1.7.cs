@@ -791,6 +791,7 @@ namespace FlowShow1
                                 break;
                         }
                     } //all reads
+                    xmlReader.Close();
             }
 
                     // From here on, every call reassigns the captions of all three tabs from the
@@ -954,6 +955,7 @@ namespace FlowShow1
             // The text box contents are copied back even when the user cancels. Callers must check
             // the returned result before they use the value.
             value = textBox.Text;
+            form.Dispose();
             return dialogResult;
         }
 

@@ -424,21 +424,15 @@ namespace FlowShow1
             heaterdelaysec = Convert.ToString(ColdHeaterSeconds);
             rampup = Convert.ToString(OptimizedRamp);
 
-            // Any exception while writing the settings ends Dispose here, whichever button closes
-            // the message. The components and base disposal below run only after a successful
-            // write.
+            // Any exception while writing the settings shows the message; the components and
+            // base disposal below run all the same.
             try
             {
                 WriteSettingsXML();
             }
             catch (Exception)
             {
-                // Both branches return, so the dialog result makes no difference.
-                if (MessageBox.Show(STRINGRUNASADMIN2, "FlowShow SE", MessageBoxButtons.OK) == System.Windows.Forms.DialogResult.OK)
-                {
-                    return;
-                }
-                else { return; }
+                MessageBox.Show(STRINGRUNASADMIN2, "FlowShow SE", MessageBoxButtons.OK);
             }
 
             // The standard dispose pattern: managed components are released only when disposing is
@@ -504,8 +498,9 @@ namespace FlowShow1
         /// <summary>
         /// Writes all settings as one line of 17 comma-separated fields with no line break. The
         /// field order and count are the file format, so a reader of settings.fss must split them
-        /// in this same order. A null static field adds nothing through string concatenation and
-        /// leaves an empty field, for example when ChosenLanguage was never set.
+        /// in this same order. A channel name is quoted when it holds a comma or a quote. A null
+        /// static field adds nothing through string concatenation and leaves an empty field, for
+        /// example when ChosenLanguage was never set.
         /// </summary>
         private static void WriteCSVToStream4()
         {
