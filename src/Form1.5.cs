@@ -1180,7 +1180,18 @@ namespace FlowShow1
 
             if (openFileDialog1.ShowDialog() == DialogResult.OK)
             {
-                myStream = openFileDialog1.OpenFile();
+                try
+                {
+                    myStream = openFileDialog1.OpenFile();
+                }
+                catch (Exception ex)
+                {
+                    // A file that can't be opened ends the upgrade as Cancel does.
+                    MessageBox.Show(ex.Message);
+                    timer1.Enabled = true;
+                    OvenConnectedBool = false;
+                    return;
+                }
                 myStream.Close();
 
                 sourcepath = Convert.ToString(openFileDialog1.FileName);

@@ -287,6 +287,29 @@ namespace FlowShow1.Tests
                     Assert.True(timer1.Enabled);
                     Assert.False(harness.Get<bool>("OvenConnectedBool"));
 
+                    // A HEX file that can't be opened ends the upgrade as Cancel does, with the reason.
+                    string hexFile = Path.Combine(harness.WorkFolder, "locked.hex");
+                    File.WriteAllText(hexFile, ":00000001FF\r\n");
+                    harness.OnDialog = dialog =>
+                    {
+                        if (dialog.Text == "Open")
+                        {
+                            FormHarness.ChooseFile(dialog, hexFile);
+                        }
+                        else
+                        {
+                            FormHarness.Press(dialog, "Main program");
+                        }
+                        return true;
+                    };
+                    harness.Messages.Clear();
+                    using (File.Open(hexFile, FileMode.Open, FileAccess.Read, FileShare.None))
+                    {
+                        harness.Click("buttonFW_Click");
+                    }
+                    Assert.True(timer1.Enabled);
+                    Assert.Contains(harness.Messages, message => message.Contains(hexFile));
+
                     // Closing Form3 by its title bar cancels as well.
                     Assert.True(harness.EndsWhenItsDialogIsClosed("buttonFW_Click", "CloseForm3", "CloseFormSkip3"));
                     Assert.True(timer1.Enabled);
