@@ -474,7 +474,7 @@ namespace FlowShow1
   
             // The buffered data holds each line with CR LF, whatever the file's own line endings.
             Filesize = sk;
-            // Worked example: a 300-byte file with 128-byte blocks gives 2 blocks and a remainder
+            // Worked example: 300 buffered bytes with 128-byte blocks give 2 blocks and a remainder
             // of 44, so lastBlockSize becomes 84. Since 84 > 64 the count rises to 3, and the loop
             // below fills bytes 300..383 with 0xFF, so the data ends on the block boundary at 384.
             // A remainder of 0 makes lastBlockSize 128, so a whole block of 0xFF is added.
