@@ -30,7 +30,7 @@ namespace FlowShow1
         /// These are static because the static settings writer uses them. There is one set per
         /// process, shared by all Form1 instances.
         /// </summary>
-        private static StreamWriter m_CSVWriter4;
+        private static StreamWriter m_SettingsWriter;
         private static string test2 = null;
 
         static string registered;
@@ -446,13 +446,13 @@ namespace FlowShow1
         }
 
         /// <summary>
-        /// Despite its name, this writes the settings file settings.fss and does not export the
-        /// chart. The folder tests run in order, so "Program Files (x86)" wins over "Program Files"
+        /// Writes the settings file settings.fss.
+        /// The folder tests run in order, so "Program Files (x86)" wins over "Program Files"
         /// when both exist. "Programme" and "Programme (x86)" cover systems where that folder has a
         /// localised name. If none of them exists, the last path is used anyway and the write then
         /// fails into the catch below.
         /// </summary>
-        private static void ShowSaveAsForExportCSV4()
+        private static void WriteSettingsFSS()
         {
 
             try
@@ -473,15 +473,15 @@ namespace FlowShow1
                 // StreamWriter with only a path overwrites an existing file. A missing folder or
                 // denied access throws here and lands in the catch, which shows the
                 // run-as-administrator message.
-                m_CSVWriter4 = new StreamWriter(STRINGPATH + "\\settings.fss");
-                // WriteCSVToStream4 reads m_CSVWriter4, so the writer has to be assigned before
-                // this call.
-                WriteCSVToStream4();
+                m_SettingsWriter = new StreamWriter(STRINGPATH + "\\settings.fss");
+                // WriteSettingsToStream reads m_SettingsWriter, so the writer has to be assigned
+                // before this call.
+                WriteSettingsToStream();
                 // Close also flushes, and Dispose after Close does nothing more. The file is
                 // complete once Close returns.
-                m_CSVWriter4.Flush();
-                m_CSVWriter4.Close();
-                m_CSVWriter4.Dispose();
+                m_SettingsWriter.Flush();
+                m_SettingsWriter.Close();
+                m_SettingsWriter.Dispose();
             }
             catch (Exception)
             {
@@ -502,10 +502,10 @@ namespace FlowShow1
         /// static field adds nothing through string concatenation and leaves an empty field, for
         /// example when ChosenLanguage was never set.
         /// </summary>
-        private static void WriteCSVToStream4()
+        private static void WriteSettingsToStream()
         {
-            // Reads the shared static writer, which ShowSaveAsForExportCSV4 has to open first.
-            StreamWriter csvWriter4 = m_CSVWriter4;
+            // Reads the shared static writer, which WriteSettingsFSS has to open first.
+            StreamWriter csvWriter4 = m_SettingsWriter;
 
             csvWriter4.Write
             (
