@@ -416,7 +416,7 @@ namespace FlowShow1
         /// the whole upgrade exchange with the oven. A file that cannot be read shows the error and
         /// returns null before anything is sent.
         /// </summary>
-        public List<string[]> parseCSVFW(string path)
+        public List<string[]> UpgradeFromHexFile(string path)
         {
             string str;
             string dataText = "";
@@ -1195,7 +1195,7 @@ namespace FlowShow1
                 myStream.Close();
 
                 sourcepath = Convert.ToString(openFileDialog1.FileName);
-                parseCSVFW(sourcepath);
+                UpgradeFromHexFile(sourcepath);
             }
             else
             {

@@ -250,7 +250,7 @@ namespace FlowShow1.Tests
                     string log = harness.OvenLog.ToString();
                     using (File.Open(hexFile, FileMode.Open, FileAccess.Read, FileShare.None))
                     {
-                        harness.Call("parseCSVFW", hexFile);
+                        harness.Call("UpgradeFromHexFile", hexFile);
                     }
                     Assert.Contains(hexFile, Assert.Single(harness.Messages));
                     Assert.DoesNotContain("flashed", harness.OvenLog.ToString().Substring(log.Length));
