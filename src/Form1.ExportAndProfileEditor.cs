@@ -483,38 +483,38 @@ namespace FlowShow1
         private void textBoxShortName2_TextChanged(System.Object sender, System.EventArgs e)
         {
             int i;
-            string dummy;
-            string strDummy2 = "";
-            string stExtraInfoReadStr2 = "";
+            string character;
+            string padding = "";
+            string withoutCommas = "";
             for (i = 0; i < this.textBoxShortName2.TextLength; i++)
             {
-                dummy = Mid(this.textBoxShortName2.Text, i, 1);
+                character = Mid(this.textBoxShortName2.Text, i, 1);
                 // Each comma becomes a space, because profile fields are later written into
                 // comma-separated rows without quoting. The message is shown once for every comma
                 // found.
-                if (dummy == ",")
+                if (character == ",")
                 {
-                    dummy = " ";
+                    character = " ";
                     MessageBox.Show(STRINGCOMMACANNOTBEUSED, " GALDELIO FlowShow SE ", MessageBoxButtons.OK);
                 }
 
 
                 {
-                    stExtraInfoReadStr2 = stExtraInfoReadStr2 + Convert.ToString(dummy);
+                    withoutCommas = withoutCommas + Convert.ToString(character);
                 }
             }
             // Pads the stored value to at least 10 characters. "ABC" gets 7 spaces and is stored
             // as "ABC       ". Text of 10 or more characters is stored unpadded and uncut.
             for (i = this.textBoxShortName2.TextLength; i < 10; i++)
             {
-                strDummy2 = strDummy2 + " ";
+                padding = padding + " ";
             }
             // When a comma was replaced, this assignment changes Text and raises TextChanged
             // again. That nested pass finds no comma, so it stops there.
-            this.textBoxShortName2.Text = stExtraInfoReadStr2 ;
+            this.textBoxShortName2.Text = withoutCommas ;
             // The profile index comes from numericUpDownProfileNumber. Convert.ToByte needs it
             // within 0 to 255, and it must also be within the array size.
-            strShortNameReadStr2[Convert.ToByte(this.numericUpDownProfileNumber.Value)] = (this.textBoxShortName2.Text + strDummy2);
+            strShortNameReadStr2[Convert.ToByte(this.numericUpDownProfileNumber.Value)] = (this.textBoxShortName2.Text + padding);
         }
 
 
@@ -688,32 +688,32 @@ namespace FlowShow1
         private void textBoxExtraInfo2_TextChanged(System.Object sender, System.EventArgs e)
         {
             int i;
-            string dummy;
-            string strDummy2 = "";
-            string stExtraInfoReadStr2 = "";
+            string character;
+            string padding = "";
+            string withoutCommas = "";
             for (i = 0; i < this.textBoxExtraInfo2.TextLength; i++)
             {
-                dummy = Mid(this.textBoxExtraInfo2.Text, i, 1);
-                if (dummy == ",")
+                character = Mid(this.textBoxExtraInfo2.Text, i, 1);
+                if (character == ",")
                 {
-                    dummy = " ";
+                    character = " ";
                     MessageBox.Show(STRINGCOMMACANNOTBEUSED, " GALDELIO FlowShow SE ", MessageBoxButtons.OK);
                 }
 
 
                 {
-                    stExtraInfoReadStr2 = stExtraInfoReadStr2 + Convert.ToString(dummy);
+                    withoutCommas = withoutCommas + Convert.ToString(character);
                 }
             }
             for (i = this.textBoxExtraInfo2.TextLength; i < 10; i++)
             {
-                strDummy2 = strDummy2 + " ";
+                padding = padding + " ";
             }
             // Same rule as the short name: commas become spaces, and the nested TextChanged pass
             // finds none.
-            this.textBoxExtraInfo2.Text = stExtraInfoReadStr2;
+            this.textBoxExtraInfo2.Text = withoutCommas;
             // The stored extra info is padded with spaces to at least 10 characters.
-            strExtraInfoReadStr2[Convert.ToByte(this.numericUpDownProfileNumber.Value)] = (this.textBoxExtraInfo2.Text + strDummy2);
+            strExtraInfoReadStr2[Convert.ToByte(this.numericUpDownProfileNumber.Value)] = (this.textBoxExtraInfo2.Text + padding);
         }
 
         private void numericUpDownPrehTemp2_ValueChanged(System.Object sender, System.EventArgs e)

@@ -19,13 +19,13 @@ namespace FlowShow1
     {
         private void buttonCalibrate3_Click(object sender, EventArgs e)
         {
-            int k = 0;
+            int pollsAtReflowTemperature = 0;
 
             int z = 0;
 
-            double Templer = 0;
+            double rampStartTemperature = 0;
 
-            double Temprem = 0;
+            double rampEndTemperature = 0;
 
             
             ColdHeaterSeconds = 0;
@@ -283,11 +283,11 @@ namespace FlowShow1
                             {
                                 if (OvenConnected == "ProtoFlow E")
                                 {
-                                    Templer = temperature[0];
+                                    rampStartTemperature = temperature[0];
                                 }
                                 else
                                 {
-                                    Templer = temperature[2];       // AVR1;
+                                    rampStartTemperature = temperature[2];       // AVR1;
                                 }
                             }
 
@@ -296,11 +296,11 @@ namespace FlowShow1
                             {
                                 if (OvenConnected == "ProtoFlow E")
                                 {
-                                    Temprem = temperature[0];
+                                    rampEndTemperature = temperature[0];
                                 }
                                 else
                                 {
-                                    Temprem = temperature[2];       // AVR1;
+                                    rampEndTemperature = temperature[2];       // AVR1;
                                 }
                             }
 
@@ -309,14 +309,14 @@ namespace FlowShow1
                             {
                                 if (temperature[0] >= intReflTemp2[0])
                                 {
-                                    k++;
+                                    pollsAtReflowTemperature++;
                                 }
                             }
                             else
                             {
                                 if (temperature[2] >= intReflTemp2[0])
                                 {
-                                    k++;
+                                    pollsAtReflowTemperature++;
                                 }
                             }
 
@@ -362,9 +362,9 @@ namespace FlowShow1
                     while (GoOut == false);
 
 
-                    // For example, Templer 200 and Temprem 272 give 1.2. A sample that never
-                    // arrived leaves its value at 0.
-                    OptimizedRamp = Convert.ToDouble((Temprem - Templer) / 60);
+                    // For example, a ramp start of 200 and a ramp end of 272 give 1.2. A sample that
+                    // never arrived leaves its value at 0.
+                    OptimizedRamp = Convert.ToDouble((rampEndTemperature - rampStartTemperature) / 60);
 
 
 
