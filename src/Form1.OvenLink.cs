@@ -522,7 +522,7 @@ namespace FlowShow1
       
                 // The record type sits at offset 7: 00 is data and 01 is end of file. Any other
                 // type is passed over by the HexLine++ at the bottom.
-                HexLineChar = 7;
+                HexLineChar = HEXENDOFLINE;
                 EndOfLine = ConvToDec();
 
                 // if normal line
@@ -531,15 +531,15 @@ namespace FlowShow1
 
 
 
-                    HexLineChar = 1;
+                    HexLineChar = HEXNOOFWORDS;
                     // The byte count halved is the number of words in the record. For example, 10
                     // bytes gives 5 words.
                     HexNoOfDataByte = Convert.ToByte(ConvToDec() / 2);
 
-                    HexLineChar = 3;
+                    HexLineChar = HEXADDRESSH;
                     AddressFlashH = Convert.ToByte(ConvToDec());
 
-                    HexLineChar = 5;
+                    HexLineChar = HEXADDRESSL;
                     AddressFlashL = Convert.ToByte(ConvToDec());
 
                     // Intel HEX addresses count bytes, so halving gives the word address. For
