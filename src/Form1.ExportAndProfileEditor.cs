@@ -229,10 +229,10 @@ namespace FlowShow1
         private void WriteCSVToStream()
         {
             string csvHeader;
-            string plainCsvHeader = ((ZedGraph.Axis)(this.zg1.GraphPane.XAxis)).Title.Text;
+            string plainCsvHeader = this.zg1.GraphPane.XAxis.Title.Text;
             csvHeader = CheckCSVString(plainCsvHeader);
             string ytitle;
-            string plaincsvYZTitle = ((ZedGraph.Axis)(this.zg1.GraphPane.YAxis)).Title.Text;
+            string plaincsvYZTitle = this.zg1.GraphPane.YAxis.Title.Text;
             ytitle = CheckCSVString(plaincsvYZTitle);
             // The header has eight columns to match the eight values in each row. Rows end with
             // "\n" alone.
@@ -335,10 +335,10 @@ namespace FlowShow1
         private void WriteCSVToStream2()
         {
             string csvHeader;
-            string plainCsvHeader = ((ZedGraph.Axis)(this.zg1.GraphPane.XAxis)).Title.Text;
+            string plainCsvHeader = this.zg1.GraphPane.XAxis.Title.Text;
             csvHeader = CheckCSVString2(plainCsvHeader);
             string ytitle;
-            string plaincsvYZTitle = ((ZedGraph.Axis)(this.zg1.GraphPane.YAxis)).Title.Text;
+            string plaincsvYZTitle = this.zg1.GraphPane.YAxis.Title.Text;
             ytitle = CheckCSVString2(plaincsvYZTitle);
             // The .fsp file ends lines with "\r\n". The CSV variant writes the same columns but
             // ends lines with "\n".
@@ -396,10 +396,10 @@ namespace FlowShow1
         private void WriteCSVToStream3()
         {
             string csvHeader;
-            string plainCsvHeader = ((ZedGraph.Axis)(this.zg1.GraphPane.XAxis)).Title.Text;
+            string plainCsvHeader = this.zg1.GraphPane.XAxis.Title.Text;
             csvHeader = CheckCSVString3(plainCsvHeader);
             string ytitle;
-            string plaincsvYZTitle = ((ZedGraph.Axis)(this.zg1.GraphPane.YAxis)).Title.Text;
+            string plaincsvYZTitle = this.zg1.GraphPane.YAxis.Title.Text;
             ytitle = CheckCSVString3(plaincsvYZTitle);
             // The columns are the same as the .fsp export. Only the line ending differs.
             m_CSVWriter.Write("PROFILE" + "," + "SHORT NAME" + "," + "EXTRA INFO" + "," + "PREH TEMP" + "," + "PREH TIME" + "," + "REFL TEMP" + "," + "REFL TIME" + "," + "REFL POWER" + "," + "STEP1 TEMP" + "," + "STEP1 TIME" + "," + "STEP1 RAMP" + "," + "STEP2 TEMP" + "," + "STEP2 TIME" + "," + "STEP2 RAMP" + "," + "COOL SPEED" + "," + "COOL TIME" + "," + "TIME MODE" + "," + "MULTIZONE" + "\n");
@@ -500,7 +500,7 @@ namespace FlowShow1
 
 
                 {
-                    withoutCommas = withoutCommas + Convert.ToString(character);
+                    withoutCommas = withoutCommas + character;
                 }
             }
             // Pads the stored value to at least 10 characters. "ABC" gets 7 spaces and is stored
@@ -702,7 +702,7 @@ namespace FlowShow1
 
 
                 {
-                    withoutCommas = withoutCommas + Convert.ToString(character);
+                    withoutCommas = withoutCommas + character;
                 }
             }
             for (i = this.textBoxExtraInfo2.TextLength; i < 10; i++)

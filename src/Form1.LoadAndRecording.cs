@@ -148,7 +148,7 @@ namespace FlowShow1
 					// Bytes 1/2 go into temperature[2], which is logged and plotted as the centre
 					// curve, except on ProtoFlow E, where bytes 7/8 go into temperature[0].
 					channel = readData[2] / 32;
-					readDataByte = (Int16)((readData[2] - channel * 32) * 256);
+					readDataByte = (readData[2] - channel * 32) * 256;
 					// Each reading is a byte pair. The high byte's top three bits are the channel
 					// and its low five bits are added, times 256, to the low byte; the sum is in
 					// half degrees. Example: low 44, high 65 gives channel 2, (65-64)*256 = 256,
@@ -157,13 +157,13 @@ namespace FlowShow1
 						if(OvenConnected == "ProtoFlow E")
 						{
 							channel = readData[8] / 32;
-							readDataByte = (Int16)((readData[8] - channel * 32) * 256);
+							readDataByte = (readData[8] - channel * 32) * 256;
 							temperature[0] = (Convert.ToDouble(readData[7]) + Convert.ToDouble(readDataByte)) / 2;
 						}
 					labelCenter1.Text = (OvenConnected == "ProtoFlow E" ? temperature[0] : temperature[2]).ToString("0.0");
 						
 					channel = readData[4] / 32;
-					readDataByte = (Int16)((readData[4] - channel * 32) * 256);
+					readDataByte = (readData[4] - channel * 32) * 256;
 					temperature[1] = (Convert.ToDouble(readData[3]) + Convert.ToDouble(readDataByte)) / 2;
 						// ProtoFlow E has no separate left and right zones, so both are shown as
 						// N/A and unchecked.
@@ -178,7 +178,7 @@ namespace FlowShow1
 						}
 					
 					channel = readData[6] / 32;
-					readDataByte = (Int16)((readData[6] - channel * 32) * 256);
+					readDataByte = (readData[6] - channel * 32) * 256;
 						if(OvenConnected == "ProtoFlow E")
 						{
 							// temperature[0] already holds the centre from bytes 7/8
@@ -198,7 +198,7 @@ namespace FlowShow1
 						}
 						
 					channel = readData[10] / 32;
-					readDataByte = (Int16)((readData[10] - channel * 32) * 256);
+					readDataByte = (readData[10] - channel * 32) * 256;
 					temperature[3] = (Convert.ToDouble(readData[9]) + Convert.ToDouble(readDataByte)) / 2;
 						// A zero reading means no probe on that channel. Unchecking its box takes
 						// it out of the display.
@@ -213,7 +213,7 @@ namespace FlowShow1
 						}
 						
 					channel = readData[12] / 32;
-					readDataByte = (Int16)((readData[12] - channel * 32) * 256);
+					readDataByte = (readData[12] - channel * 32) * 256;
 					temperature[4] = (Convert.ToDouble(readData[11]) + Convert.ToDouble(readDataByte)) / 2;
 						if(temperature[4] == 0)
 						{
@@ -226,7 +226,7 @@ namespace FlowShow1
 						}
 						
 					channel = readData[14] / 32;
-					readDataByte = (Int16)((readData[14] - channel * 32) * 256);
+					readDataByte = (readData[14] - channel * 32) * 256;
 					temperature[5] = (Convert.ToDouble(readData[13]) + Convert.ToDouble(readDataByte)) / 2;
 						if(temperature[5] == 0)
 						{
@@ -239,7 +239,7 @@ namespace FlowShow1
 						}
 						
 					channel = readData[16] / 32;
-					readDataByte = (Int16)((readData[16] - channel * 32) * 256);
+					readDataByte = (readData[16] - channel * 32) * 256;
 					temperature[6] = (Convert.ToDouble(readData[15]) + Convert.ToDouble(readDataByte)) / 2;
 						if(temperature[6] == 0)
 						{
@@ -264,7 +264,7 @@ namespace FlowShow1
 							readData[17] = 0;
 						}
 						
-						readDataByte = (Int16)(readData[18] * 256);
+						readDataByte = readData[18] * 256;
 						currenttime = readData[17] + readDataByte;
 						labelOvenTime.Text = Convert.ToString(currenttime);
 						

@@ -364,7 +364,7 @@ namespace FlowShow1
 
                     // For example, a ramp start of 200 and a ramp end of 272 give 1.2. A sample that
                     // never arrived leaves its value at 0.
-                    OptimizedRamp = Convert.ToDouble((rampEndTemperature - rampStartTemperature) / 60);
+                    OptimizedRamp = (rampEndTemperature - rampStartTemperature) / 60;
 
 
 

@@ -886,7 +886,7 @@ namespace FlowShow1
                 myStream = openFileDialog1.OpenFile();
                 myStream.Close();
 
-                pathRemote = Convert.ToString(openFileDialog1.FileName);
+                pathRemote = openFileDialog1.FileName;
                 System.Diagnostics.Process.Start(pathRemote);
 
             }
@@ -1194,7 +1194,7 @@ namespace FlowShow1
                 }
                 myStream.Close();
 
-                sourcepath = Convert.ToString(openFileDialog1.FileName);
+                sourcepath = openFileDialog1.FileName;
                 UpgradeFromHexFile(sourcepath);
             }
             else

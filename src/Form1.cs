@@ -415,10 +415,10 @@ namespace FlowShow1
             checkboxCh4 = Convert.ToString(checkBoxCh41.Checked);
             checkboxPrehReference = Convert.ToString(checkBoxPrehReference1.Checked);
             checkboxReflReference = Convert.ToString(checkBoxReference1.Checked);
-            nameCh1 = Convert.ToString(labelCh11Name.Text);
-            nameCh2 = Convert.ToString(labelCh21Name.Text);
-            nameCh3 = Convert.ToString(labelCh31Name.Text);
-            nameCh4 = Convert.ToString(labelCh41Name.Text);
+            nameCh1 = labelCh11Name.Text;
+            nameCh2 = labelCh21Name.Text;
+            nameCh3 = labelCh31Name.Text;
+            nameCh4 = labelCh41Name.Text;
             // The cold-heater delay and ramp values are stored as text in the current culture's
             // number format.
             heaterdelaysec = Convert.ToString(ColdHeaterSeconds);
