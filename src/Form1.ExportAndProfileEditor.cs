@@ -228,12 +228,7 @@ namespace FlowShow1
         // -------------------------------------------------------------------------------------
         private void WriteCSVToStream()
         {
-            string csvHeader;
-            string plainCsvHeader = this.zg1.GraphPane.XAxis.Title.Text;
-            csvHeader = CheckCSVString(plainCsvHeader);
-            string ytitle;
-            string plaincsvYZTitle = this.zg1.GraphPane.YAxis.Title.Text;
-            ytitle = CheckCSVString(plaincsvYZTitle);
+            string csvHeader = CheckCSVString(this.zg1.GraphPane.XAxis.Title.Text);
             // The header has eight columns to match the eight values in each row. Rows end with
             // "\n" alone.
             m_CSVWriter.Write(csvHeader + "," + checkBoxCenter1.Text + "," + checkBoxLeft1.Text + "," + checkBoxRight1.Text + "," + labelCh11Name.Text + "," + labelCh21Name.Text + "," + labelCh31Name.Text + "," + labelCh41Name.Text + "\n");
@@ -334,12 +329,6 @@ namespace FlowShow1
         //---------------------------------------------------------------------------------------
         private void WriteCSVToStream2()
         {
-            string csvHeader;
-            string plainCsvHeader = this.zg1.GraphPane.XAxis.Title.Text;
-            csvHeader = CheckCSVString2(plainCsvHeader);
-            string ytitle;
-            string plaincsvYZTitle = this.zg1.GraphPane.YAxis.Title.Text;
-            ytitle = CheckCSVString2(plaincsvYZTitle);
             // The .fsp file ends lines with "\r\n". The CSV variant writes the same columns but
             // ends lines with "\n".
             m_CSVWriter.Write("PROFILE" + "," + "SHORT NAME" + "," + "EXTRA INFO" + "," + "PREH TEMP" + "," + "PREH TIME" + "," + "REFL TEMP" + "," + "REFL TIME" + "," + "REFL POWER" + "," + "STEP1 TEMP" + "," + "STEP1 TIME" + "," + "STEP1 RAMP" + "," + "STEP2 TEMP" + "," + "STEP2 TIME" + "," + "STEP2 RAMP" + "," + "COOL SPEED" + "," + "COOL TIME" + "," + "TIME MODE" + "," + "MULTIZONE" + "\r\n");
@@ -352,19 +341,6 @@ namespace FlowShow1
                 // they are written unquoted. Column order must match the 18 header names.
                 m_CSVWriter.Write( (i).ToString() + "," + strShortNameReadStr2[i] + "," + strExtraInfoReadStr2[i] + "," + intPrehTemp2[i] + "," + intPrehTime2[i] + "," + intReflTemp2[i] + "," + intReflTime2[i] + "," + strReflRamp2[i] + "," + intStep1Temp2[i] + "," + intStep1Time2[i] + "," + strStep1Ramp2[i] + "," + intStep2Temp2[i] + "," + intStep2Time2[i] + "," + strStep2Ramp2[i] + "," + intCoolSpeed2[i] + "," + intCoolTime2[i] + "," + strTimeMode2[i] + "," + strMultiZone2[i] + "\r\n");
             }
-        }
-        // -------------------------------------------------------------------------------------
-
-        // -------------------------------------------------------------------------------------
-        private string CheckCSVString2(string _string)
-        {
-            string csvString = _string;
-            if (_string.IndexOfAny("\",\n\r".ToCharArray()) > -1)
-            {
-                csvString = "\"" + _string.Replace("\"", "\"\"") + "\"";
-            }
-            //return value.
-            return csvString;
         }
         // -------------------------------------------------------------------------------------
 
@@ -395,12 +371,6 @@ namespace FlowShow1
         //---------------------------------------------------------------------------------------
         private void WriteCSVToStream3()
         {
-            string csvHeader;
-            string plainCsvHeader = this.zg1.GraphPane.XAxis.Title.Text;
-            csvHeader = CheckCSVString3(plainCsvHeader);
-            string ytitle;
-            string plaincsvYZTitle = this.zg1.GraphPane.YAxis.Title.Text;
-            ytitle = CheckCSVString3(plaincsvYZTitle);
             // The columns are the same as the .fsp export. Only the line ending differs.
             m_CSVWriter.Write("PROFILE" + "," + "SHORT NAME" + "," + "EXTRA INFO" + "," + "PREH TEMP" + "," + "PREH TIME" + "," + "REFL TEMP" + "," + "REFL TIME" + "," + "REFL POWER" + "," + "STEP1 TEMP" + "," + "STEP1 TIME" + "," + "STEP1 RAMP" + "," + "STEP2 TEMP" + "," + "STEP2 TIME" + "," + "STEP2 RAMP" + "," + "COOL SPEED" + "," + "COOL TIME" + "," + "TIME MODE" + "," + "MULTIZONE" + "\n");
             byte i;
@@ -412,19 +382,6 @@ namespace FlowShow1
         }
         // -------------------------------------------------------------------------------------
 
-        // -------------------------------------------------------------------------------------
-        private string CheckCSVString3(string _string)
-        {
-            string csvString = _string;
-            if (_string.IndexOfAny("\",\n\r".ToCharArray()) > -1)
-            {
-                csvString = "\"" + _string.Replace("\"", "\"\"") + "\"";
-            }
-            //return value.
-            return csvString;
-        }
-        // -------------------------------------------------------------------------------------
-     
         // -------------------------------------------------------------------------------------
         private void Skip(System.Object sender, System.EventArgs e)
         {

@@ -798,29 +798,6 @@ namespace FlowShow1
 			labelDatabasePath.Text = "";
 			rampup = "1.21";
 
-			string ProgramDrive;			
-
-			if(Directory.Exists("c:\\Program Files (x86)") == true)
-			{
-				ProgramDrive = "c:\\Program Files (x86)\\GALDELIO Laser & Electronics\\FlowShow SE";
-			}
-			else if(Directory.Exists("c:\\Program Files") == true)
-			{
-				ProgramDrive = "c:\\Program Files\\GALDELIO Laser & Electronics\\FlowShow SE";
-			}
-			else if(Directory.Exists("c:\\Programme") == true)
-			{
-				ProgramDrive = "c:\\Programme\\GALDELIO Laser & Electronics\\FlowShow SE";
-			}
-			else if(Directory.Exists("c:\\Programme (x86)") == true)
-	        {
-				ProgramDrive = "c:\\Programme (x86)\\GALDELIO Laser & Electronics\\FlowShow SE";
-			}
-			else 
-			{
-				ProgramDrive = "c:\\Program Files\\GALDELIO Laser & Electronics\\FlowShow SE";
-			}
-			
 			try
 			{
 				ReadSettingsXML();

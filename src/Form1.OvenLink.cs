@@ -21,8 +21,6 @@ namespace FlowShow1
         {
             int pollsAtReflowTemperature = 0;
 
-            int z = 0;
-
             double rampStartTemperature = 0;
 
             double rampEndTemperature = 0;
@@ -159,7 +157,6 @@ namespace FlowShow1
                 strStep2Ramp2[0] = "100";
 
 
-                z = intReflTime2[0];
                 // always on
                 SetProfileAsCurrent = true;    // as first profile
                 ProfNumber = 0;

@@ -419,7 +419,6 @@ namespace FlowShow1
         public List<string[]> UpgradeFromHexFile(string path)
         {
             string str;
-            string dataText = "";
             long Filesize = 0;
             int maxlength = 0;
             int mk = 0;
@@ -443,12 +442,9 @@ namespace FlowShow1
                 return null;
             }
 
-            Filesize = 0;
-
             maxlength = 128;
 
             int i = 0;
-            int jj = 0;
             int sk = 0;
 
             for (i = 0; i < parsedData.Count; i++)
@@ -467,8 +463,6 @@ namespace FlowShow1
 
                 HexFileArray[sk] = 0x0A;
                 sk++;
-
-                Filesize = (Int32)Filesize + 2;
 
             }      
   

@@ -505,9 +505,7 @@ namespace FlowShow1
         private static void WriteSettingsToStream()
         {
             // Reads the shared static writer, which WriteSettingsFSS has to open first.
-            StreamWriter csvWriter4 = m_SettingsWriter;
-
-            csvWriter4.Write
+            m_SettingsWriter.Write
             (
                 registered + ","
                 + checkboxLeft + ","
